@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
+using GarnoLin.Base;
 
 namespace GarnoLin
 {
@@ -15,7 +16,7 @@ namespace GarnoLin
     private IContainer components = (IContainer) null;
     private RichTextBox rtbText;
 
-    public Auflistungsfenster(string kopfzeile, List<Konto> konten)
+    public Auflistungsfenster(string kopfzeile, List<IKonto> konten)
       : this(kopfzeile)
     {
       // An empty list closes the window right away instead of showing an empty one.
@@ -26,7 +27,7 @@ namespace GarnoLin
       else
       {
         StringBuilder stringBuilder = new StringBuilder();
-        foreach (Konto konto in konten)
+        foreach (IKonto konto in konten)
         {
           stringBuilder.Append(konto.ToString());
           stringBuilder.Append("\n");

@@ -2,6 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Linq;
+using GarnoLin.Model;
+using GarnoLin.ViewModel;
 
 namespace GarnoLin
 {
@@ -418,7 +420,7 @@ namespace GarnoLin
         public StrukturBearbeiten(int index)
         {
             InitializeComponent();
-            struktur = einstellungen.getStrukturById(index);
+            struktur = (Struktur)einstellungen.GetStrukturById(index);
             txtStrukturName.Text = struktur.Name;
             txtBeschreibung.Text = struktur.Beschreibung;
             // The saved filter has the shape "^[^;]*A[^;]*;[^;]*;B[^;]*;[^;]*;C"; removing every
@@ -459,11 +461,12 @@ namespace GarnoLin
 
         private void btnStrukturSpeichern_Click(object sender, EventArgs e)
         {
-            // A renamed structure moves its XML file first, so the file keeps matching
-            // struktur.Name; File.Move throws if the target name already exists.
+            // A renamed structure moves its XML file first, if it was saved yet, so the file keeps
+            // matching struktur.Name; File.Move throws if the target name already exists.
             if (!struktur.Name.Equals(txtStrukturName.Text))
             {
-                System.IO.File.Move(einstellungen.getXmlPfad() + struktur.Name + ".xml", einstellungen.getXmlPfad() + txtStrukturName.Text + ".xml");
+                if (System.IO.File.Exists(einstellungen.GetXmlPfad() + struktur.Name + ".xml"))
+                    System.IO.File.Move(einstellungen.GetXmlPfad() + struktur.Name + ".xml", einstellungen.GetXmlPfad() + txtStrukturName.Text + ".xml");
                 struktur.Name = txtStrukturName.Text;
             }
             struktur.Beschreibung = txtBeschreibung.Text;

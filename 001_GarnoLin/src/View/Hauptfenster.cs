@@ -232,7 +232,7 @@ namespace GarnoLin.View
             Enabled = false;
             // !Visible is true only when the request comes from closing, because the closing
             // handler hides the window first. A menu save passes false.
-            var speichernDialog = new SpeichernDialog(_einstellungen.GetStrukturdefinitionen(), !Visible) { TopMost = true };
+            var speichernDialog = new SpeichernDialog(StrukturbaumBuilder.GeoeffneteStrukturen(), !Visible) { TopMost = true };
             speichernDialog.FormClosed += SpeichernDialogFormClosed;
         }
 

@@ -19,14 +19,10 @@ namespace GarnoLin.ViewModel
         }
 
         /// <summary>
-        /// Hooked to CommandManager.RequerySuggested, so WPF re-queries CanExecute on its own, for
-        /// example after input.
+        /// A plain event: nothing re-queries CanExecute on its own; the window asks it when the
+        /// current level changes.
         /// </summary>
-        public event EventHandler CanExecuteChanged
-        {
-            add { CommandManager.RequerySuggested += value; }
-            remove { CommandManager.RequerySuggested -= value; }
-        }
+        public event EventHandler CanExecuteChanged;
 
         public bool CanExecute(object parameter)
         {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using GarnoLin.Base;
+using GarnoLin.Model;
 
 // ReSharper disable once CheckNamespace
 namespace GarnoLin.ViewModel.IO
@@ -47,5 +48,7 @@ namespace GarnoLin.ViewModel.IO
         protected override void BlattVerarbeiten(IEbeneTreeNode currentNode)
         {
         }
+
+        protected override void AktuelleZeileVerarbeiten(string zeile) { }
     }
 }

@@ -6,14 +6,16 @@ using System.Text.RegularExpressions;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Xml.Linq;
+using GarnoLin.Base;
+using GarnoLin.ViewModel;
 
-namespace GarnoLin
+namespace GarnoLin.Model
 {
     /// <summary>
     /// Tree node whose data lives in a string dictionary. Every attribute is written back to XML as
     /// an attribute of an "Ebene" element.
     /// </summary>
-    public class EbeneTreeNode : TreeNode
+    public class EbeneTreeNode : TreeNode, IEbeneTreeNode
     {
         /// <summary>
         /// Maps a case index to the value stored in Case or CaseStk. Index 4 reuses "1" and index 5
@@ -240,7 +242,11 @@ namespace GarnoLin
                 setAttribut(attr.Name, attr.Value);
         }
 
-        public XElement getXml()
+        /// <summary>
+        /// The node with its children; a leaf also holds the accounts of its path when a filter is
+        /// given.
+        /// </summary>
+        public XElement GetXml(IKontenfilter kontenfilter)
         {
             XElement xmlNode = new XElement("Ebene");
             // Attribute order in the XML follows the dictionary's enumeration order.
@@ -248,15 +254,31 @@ namespace GarnoLin
             {
                 xmlNode.Add(new XAttribute(attribute, this.attribute[attribute]));
             }
+            foreach (EbeneTreeNode child in Nodes)
+            {
+                xmlNode.Add(child.GetXml(kontenfilter));
+            }
+            if (Nodes.Count == 0 && kontenfilter != null)
+            {
+                xmlNode.Add(kontenfilter.GetKonten(Pfad).Select(kto => kto.GetKontoXml()).ToArray());
+            }
             return xmlNode;
         }
+
+        public IList<IEbeneTreeNode> Children { get { return Nodes.Cast<IEbeneTreeNode>().ToList(); } }
+
+        IEbeneTreeNode IEbeneTreeNode.Parent { get { return (IEbeneTreeNode)Parent; } }
+
+        public IEbeneTreeNode Find(string text) { return childNodeSuchen(this, text); }
+
+        public bool HasChild(string text) { return childNodeVorhanden(this, text); }
 
         /// <summary>
         /// Builds a path of exactly ten fields from the top down, not counting the root. Unused
         /// depth adds trailing ";". For example, A under the root gives "A;;;;;;;;;". Names are
         /// trimmed.
         /// </summary>
-        public string Pfad
+        public IStrukturPfad Pfad
         {
             get
             {
@@ -278,15 +300,15 @@ namespace GarnoLin
                 // nine.
                 pfad = pfad.Substring(1); // führendes ; entfernen
 
-                // A path equal to Constants.NichtZugeordnet is reported as Constants.Leerstelle.
-                return pfad.Equals(Constants.NichtZugeordnet) ? Constants.Leerstelle : pfad;
+                // A path equal to StrukturPfad.NichtZugeordnet is reported as StrukturPfad.Leerstelle.
+                return StrukturPfadBuilder.Build(pfad) == StrukturPfad.NichtZugeordnet ? StrukturPfad.Leerstelle : StrukturPfadBuilder.Build(pfad);
             }
         }
         /// <summary>
         /// Same as Pfad, but uses NameStk where it is set and Text otherwise. Every ancestor must
         /// be an EbeneTreeNode or the cast throws.
         /// </summary>
-        public string PfadStk
+        public IStrukturPfad PfadStk
         {
             get
             {
@@ -305,7 +327,7 @@ namespace GarnoLin
                 }
                 pfad = pfad.Substring(1); // führendes ; entfernen                
             
-                return pfad.Equals(Constants.NichtZugeordnet) ? Constants.Leerstelle : pfad;
+                return StrukturPfadBuilder.Build(pfad) == StrukturPfad.NichtZugeordnet ? StrukturPfad.Leerstelle : StrukturPfadBuilder.Build(pfad);
             }
         }
 
@@ -316,11 +338,11 @@ namespace GarnoLin
         /// </summary>
         /// <param name="originalKnoten">Knoten für den geprüft werden soll</param>
         /// <returns>Sollte eine parallele Findung aufgerufen werden, wird der Knoten zurückgegeben bzw. null, sollte keine parallele Findung aufgerufen werden.</returns>
-        public static EbeneTreeNode ParalleleEbeneAufrufen(EbeneTreeNode originalKnoten)
+        public static EbeneTreeNode ParalleleEbeneAufrufen(IEbeneTreeNode originalKnoten)
         {
             // Goes upward to the nearest node with a Link. Without one there is no parallel
             // branch.
-            EbeneTreeNode currentNode = verknuepfungSuchen(originalKnoten);
+            EbeneTreeNode currentNode = verknuepfungSuchen((EbeneTreeNode)originalKnoten);
             if (currentNode == null)
                 return null;
 
@@ -329,7 +351,7 @@ namespace GarnoLin
             EbeneTreeNode linkNode = (EbeneTreeNode)(currentNode.Parent.Nodes.Cast<TreeNode>().Where(node => node.Text.Equals(currentNode.Link)).First());
 
             EbeneTreeNode returnValue = null;
-            string[] pfad = originalKnoten.Pfad.Split(';');
+            string[] pfad = originalKnoten.Pfad.ToString().Split(';');
             string filter = currentNode.LinkOption;
 
             while(true)
@@ -498,7 +520,7 @@ namespace GarnoLin
         /// </summary>
         /// <param name="suchkriterium">Der Name des Knoten als regex; bei normalem Text, ist das gleiche wie "KnotenSuchen"</param>
         /// <returns>Gefundener Knoten</returns>
-        public EbeneTreeNode KnotenSuchen(string suchkriterium)
+        public IEbeneTreeNode KnotenSuchen(string suchkriterium)
         {
             // Depth-first in pre-order: a node is checked before its children and siblings. The
             // first match wins.
@@ -511,12 +533,36 @@ namespace GarnoLin
                     return node;
                 }
 
-                EbeneTreeNode gefunden = node.KnotenSuchen(suchkriterium);
+                IEbeneTreeNode gefunden = node.KnotenSuchen(suchkriterium);
                 if (gefunden != null)
                     return gefunden;
             }
 
             return null;
+        }
+
+        /// <summary>
+        /// Depth-first search for the next level whose name matches the filter, after the level at
+        /// pfad. Until the path's levels up to ebene are used up, only the child named by the next
+        /// level is entered; after that, weitersuchen is set and every later node is a candidate.
+        /// Children are checked before their parent, and the level at pfad itself is never a hit.
+        /// </summary>
+        public static IEbeneTreeNode StrukturSucheRekursiv(IEbeneTreeNode currentNode, IStrukturPfad pfad, IEbeneTreeNode treffer, Regex filter, int ebene, ref bool weitersuchen)
+        {
+            string naechsteEbene = currentNode.Level <= ebene ? pfad.GetEbene(currentNode.Level) : "";
+            if (!weitersuchen && naechsteEbene == "")
+                weitersuchen = true;
+            foreach (var child in currentNode.Children)
+            {
+                if (!weitersuchen && child.Text != naechsteEbene)
+                    continue;
+                treffer = StrukturSucheRekursiv(child, pfad, null, filter, ebene, ref weitersuchen);
+                if (treffer != null)
+                    return treffer;
+            }
+            if (filter.IsMatch(currentNode.Text) && currentNode.Pfad != pfad)
+                return currentNode;
+            return treffer;
         }
     }
 }
