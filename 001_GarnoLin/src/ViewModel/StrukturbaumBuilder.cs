@@ -8,8 +8,8 @@ namespace GarnoLin.ViewModel
     internal class StrukturbaumBuilder
     {
         /// <summary>
-        /// Cache of one tree reader per structure, kept for the whole process; entries are never
-        /// removed, so a structure stays listed as opened even after Loeschen.
+        /// Cache of one tree reader per structure; Loeschen removes the entry, so the next Laden
+        /// builds the emptied tree.
         /// </summary>
         private static readonly Dictionary<Base.IStruktur, IO.StrukturbaumIO> _archiv = new Dictionary<Base.IStruktur, IO.StrukturbaumIO>();
 
@@ -47,6 +47,7 @@ namespace GarnoLin.ViewModel
                 return false;
 
             _archiv[struktur].Loeschen();
+            _archiv.Remove(struktur);
             return true;
         }
 

@@ -51,7 +51,12 @@ namespace GarnoLin.ViewModel.IO
             var xmlDocument = new XmlDocument();
             // With no resolver, external resources referenced by the file are not fetched.
             xmlDocument.XmlResolver = null;
-            xmlDocument.Load(this._datei);
+            // Read through a stream: a file name given as text is taken as a URI, in which a
+            // backslash is a folder separator.
+            using (var stream = File.OpenRead(this._datei))
+            {
+                xmlDocument.Load(stream);
+            }
 
             return XmlNode2TreeNode(xmlDocument.DocumentElement);
         }
