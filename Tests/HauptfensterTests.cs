@@ -1,0 +1,205 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GarnoLin;
+using GarnoLin.Model;
+using GarnoLin.View;
+using GarnoLin.ViewModel;
+using Xunit;
+
+namespace Tests
+{
+    public class HauptfensterTests
+    {
+        /// <summary>
+        /// The main window on the structure Struktur_FB: keine Zuordnung, A with B, 100 - Umsatz.
+        /// </summary>
+        private static Hauptfenster Fenster(Arbeitsordner ordner, params string[] konten)
+        {
+            ordner.Konfiguration();
+            ordner.Kontenrahmen(5, konten);
+            Directory.CreateDirectory(@"Xml\");
+            File.WriteAllText(@"Xml\Struktur_FB.xml", "<Ebene Name=\"Struktur_FB\"><Ebene Name=\"keine Zuordnung\" /><Ebene Name=\"A\"><Ebene Name=\"B\" /></Ebene>" +
+                                                      "<Ebene Name=\"100 - Umsatz\" /></Ebene>");
+            var fenster = new Hauptfenster();
+            fenster.Show();
+            Application.DoEvents();
+            return fenster;
+        }
+
+        private static T Feld<T>(Hauptfenster fenster, string name)
+        {
+            return Arbeitsordner.Feld<T>(fenster, name);
+        }
+
+        private static TreeNode Knoten(Hauptfenster fenster, params int[] indizes)
+        {
+            var knoten = Feld<TreeView>(fenster, "tvwStrukturbaum").Nodes[0];
+            return indizes.Aggregate(knoten, (k, i) => k.Nodes[i]);
+        }
+
+        private static void Waehlen(Hauptfenster fenster, TreeNode knoten)
+        {
+            Feld<TreeView>(fenster, "tvwStrukturbaum").SelectedNode = knoten;
+            Application.DoEvents();
+        }
+
+        private static string[] Eintraege(Hauptfenster fenster, string liste)
+        {
+            return Feld<CheckedListBox>(fenster, liste).Items.Cast<object>().Select(k => k.ToString()).ToArray();
+        }
+
+        [Fact]
+        public void CheckedAccountsMoveBetweenTheListsAndTheCountFollows()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner, Arbeitsordner.Konto("4711", "Kasse"), Arbeitsordner.Konto("4712", "Bank"));
+                Waehlen(fenster, Knoten(fenster, 1, 0));
+                var rechts = Feld<CheckedListBox>(fenster, "clbRechteKontenliste");
+
+                rechts.SetItemChecked(0, true);
+                Assert.Equal("1 / 2", Feld<Label>(fenster, "lblRechteKontenlisteAnzahl").Text);
+                Feld<Button>(fenster, "btnKontenAlleNachLinks").PerformClick();
+
+                Assert.Equal(new[] {"4711 - Kasse"}, Eintraege(fenster, "clbLinkeKontenliste"));
+                Assert.Equal(new[] {"4712 - Bank"}, Eintraege(fenster, "clbRechteKontenliste"));
+                Assert.Equal("1 / 1", Feld<Label>(fenster, "lblLinkeKontenlisteAnzahl").Text);
+                Assert.Equal(Constants.ColorKontenebene, Knoten(fenster, 1, 0).ForeColor);
+
+                Feld<Button>(fenster, "btnKontenAlleNachRechts").PerformClick();
+                Assert.Empty(Eintraege(fenster, "clbLinkeKontenliste"));
+                Assert.Equal(new[] {"4711 - Kasse", "4712 - Bank"}, Eintraege(fenster, "clbRechteKontenliste"));
+            }
+        }
+
+        [Fact]
+        public void SearchBoxBeginsWithAndStructureFilterChooseTheListedAccounts()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner, Arbeitsordner.Konto("4711", "Kasse", "A;B"), Arbeitsordner.Konto("4712", "Bank"), Arbeitsordner.Konto("4713", "Bankzinsen"));
+                var liste = Feld<Kontenliste>(fenster, "_rechteKontenliste");
+
+                liste.Suchen.Text = "bank";
+                liste.Aktualisieren();
+                Assert.Empty(Eintraege(fenster, "clbRechteKontenliste"));
+                liste.BeginntMit.Checked = false;
+                Assert.Equal(new[] {"4712 - Bank", "4713 - Bankzinsen"}, Eintraege(fenster, "clbRechteKontenliste"));
+
+                liste.Suchen.Text = "(";
+                liste.Aktualisieren();
+                Assert.Equal(2, Eintraege(fenster, "clbRechteKontenliste").Length);
+                Feld<CheckBox>(fenster, "chkStrukturfilter").Checked = true;
+                Assert.Equal(3, Eintraege(fenster, "clbRechteKontenliste").Length);
+
+                liste.Alle = true;
+                Assert.Equal(3, liste.Auswahl.Count);
+                liste.Reset();
+                Assert.Empty(liste.Auswahl);
+            }
+        }
+
+        [Fact]
+        public void NewLevelIsAddedUnderTheSelectedLevelWhereTheRulesAllowIt()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner, Arbeitsordner.Konto("4711", "Kasse", "100 - Umsatz"));
+                var neu = Feld<Button>(fenster, "btnEbeneNeu");
+                var txtNeu = Feld<TextBox>(fenster, "txtEbeneNeu");
+
+                Waehlen(fenster, Knoten(fenster, 1, 0));
+                txtNeu.Text = "C";
+                neu.PerformClick();
+                Assert.Equal("C", Knoten(fenster, 1, 0, 0).Text);
+                Assert.Contains("EbeneHinzufuegen", Einstellungen.CreateOrGetInstance().GetChangeLog());
+
+                // A level that holds accounts gets no sublevel.
+                Waehlen(fenster, Knoten(fenster, 2));
+                Assert.False(neu.Enabled);
+                txtNeu.Text = "D";
+                Feld<EbeneCommands>(fenster, "_ebeneCommands").EbeneNeu.Execute(txtNeu);
+                Assert.Empty(Knoten(fenster, 2).Nodes);
+            }
+        }
+
+        [Fact]
+        public void LevelsOneAndTwoAndLevelsWithSublevelsNeedAdminMode()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner);
+                var commands = Feld<EbeneCommands>(fenster, "_ebeneCommands");
+
+                Waehlen(fenster, Knoten(fenster, 1));
+                Assert.False(Feld<Button>(fenster, "btnEbeneUmb").Enabled);
+                Assert.False(Feld<Button>(fenster, "btnEbeneLoeschen").Enabled);
+
+                commands.Admin = true;
+                Waehlen(fenster, Knoten(fenster, 2));
+                Waehlen(fenster, Knoten(fenster, 1));
+                Assert.True(Feld<Button>(fenster, "btnEbeneUmb").Enabled);
+
+                // Deleting falls back to the previous sibling; up and down keep the level selected.
+                Waehlen(fenster, Knoten(fenster, 2));
+                Feld<Button>(fenster, "btnEbeneHoch").PerformClick();
+                Assert.Equal("100 - Umsatz", Knoten(fenster, 1).Text);
+                Assert.Equal("100 - Umsatz", Feld<TreeView>(fenster, "tvwStrukturbaum").SelectedNode.Text);
+                Feld<Button>(fenster, "btnEbeneLoeschen").PerformClick();
+                Assert.Equal(new[] {"keine Zuordnung", "A"}, Knoten(fenster).Nodes.Cast<TreeNode>().Select(k => k.Text));
+                Assert.Equal("keine Zuordnung", Feld<TreeView>(fenster, "tvwStrukturbaum").SelectedNode.Text);
+            }
+        }
+
+        [Fact]
+        public void AccountSearchListsTheFolderAndChoosingTheHitSelectsItsLevel()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner, Arbeitsordner.Konto("4711", "Kasse", "A;B"), Arbeitsordner.Konto("4712", "Bank"));
+                var ergebnis = Feld<TreeView>(fenster, "tvwSuchergebnis");
+                Feld<TabControl>(fenster, "tabKontoFunktionen").SelectedIndex = 2;
+                Feld<RadioButton>(fenster, "rdbMetaSucheKonten").Checked = true;
+                Feld<TextBox>(fenster, "txtMetaSuche").Text = "kasse";
+                Feld<Button>(fenster, "btnMetaSuche").PerformClick();
+
+                Assert.Equal("Suchergebnis (1 Ordner, 1 Konten)", ergebnis.Nodes[0].Text);
+                Assert.Equal("A\\B", ergebnis.Nodes[0].Nodes[0].Text);
+                ergebnis.SelectedNode = ergebnis.Nodes[0].Nodes[0].Nodes[0];
+                Application.DoEvents();
+
+                Assert.Equal("B", Feld<TreeView>(fenster, "tvwStrukturbaum").SelectedNode.Text);
+                Assert.Equal("4711 - Kasse", Feld<CheckedListBox>(fenster, "clbLinkeKontenliste").SelectedItem.ToString());
+            }
+        }
+
+        [Fact]
+        public void LevelSearchSelectsTheHitAndEmptyOrInvalidPatternsFindNothing()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner);
+                var baum = Feld<TreeView>(fenster, "tvwStrukturbaum");
+                var ergebnis = Feld<TreeView>(fenster, "tvwSuchergebnis");
+                Feld<TabControl>(fenster, "tabKontoFunktionen").SelectedIndex = 2;
+                Feld<RadioButton>(fenster, "rdbMetaSucheStruktur").Checked = true;
+                Feld<TextBox>(fenster, "txtMetaSuche").Text = "Ums";
+                Feld<Button>(fenster, "btnMetaSuche").PerformClick();
+                Assert.Equal("100 - Umsatz", baum.SelectedNode.Text);
+
+                Waehlen(fenster, Knoten(fenster));
+                foreach (var suche in new[] {"", "("})
+                {
+                    Feld<RadioButton>(fenster, "rdbMetaSucheKonten").Checked = true;
+                    Feld<TextBox>(fenster, "txtMetaSuche").Text = suche;
+                    Feld<Button>(fenster, "btnMetaSuche").PerformClick();
+                    Feld<RadioButton>(fenster, "rdbMetaSucheStruktur").Checked = true;
+                    Feld<Button>(fenster, "btnMetaSuche").PerformClick();
+                    Assert.Empty(ergebnis.Nodes);
+                    Assert.Equal("Struktur_FB", baum.SelectedNode.Text);
+                }
+            }
+        }
+    }
+}
