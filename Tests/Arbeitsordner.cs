@@ -66,8 +66,8 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs the action while every message box that it opens is answered by closing it; returns
-        /// their texts.
+        /// Runs the action while every modal window that it opens is closed; returns the texts of
+        /// the message boxes among them.
         /// </summary>
         public static List<string> MeldungenSchliessen(Action aktion)
         {
@@ -75,9 +75,9 @@ namespace Tests
             var timer = new Timer {Interval = 200};
             timer.Tick += (s, e) =>
                           {
-                              foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                              foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                               {
-                                  meldungen.Add(string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)).Trim() + form.Text);
+                                  if (form.GetType().Name.Contains("MessageBox")) meldungen.Add(Texte(form));
                                   form.Close();
                               }
                           };
@@ -91,6 +91,13 @@ namespace Tests
                 timer.Stop();
             }
             return meldungen;
+        }
+
+        private static string Texte(Control control)
+        {
+            // A message box may draw its text itself and hold it in a field.
+            var felder = control.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(f => f.FieldType == typeof(string));
+            return control.Text + string.Concat(felder.Select(f => f.GetValue(control))) + string.Concat(control.Controls.Cast<Control>().Select(Texte));
         }
 
         public static T Feld<T>(object objekt, string name)

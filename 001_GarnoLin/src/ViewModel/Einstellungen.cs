@@ -424,6 +424,8 @@ namespace GarnoLin.ViewModel
         {
             if (!_config.Strukturdefinitionen.Contains(struktur))
             {
+                // The ID is the list position, as every load assigns it.
+                struktur.ID = _config.Strukturdefinitionen.Count;
                 _config.Strukturdefinitionen.Add(struktur);
             }
         }

@@ -1,0 +1,212 @@
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GarnoLin;
+using GarnoLin.Model;
+using GarnoLin.Properties;
+using GarnoLin.View;
+using GarnoLin.ViewModel;
+using Ionic.Zip;
+using Xunit;
+
+namespace Tests
+{
+    public class DialogTests
+    {
+        private static Hauptfenster Fenster(Arbeitsordner ordner, bool kontenManuell = false)
+        {
+            ordner.Konfiguration(config => config.KontenManuellVerwalten = kontenManuell);
+            ordner.Kontenrahmen(5, Arbeitsordner.Konto("4711", "Kasse"));
+            var fenster = new Hauptfenster();
+            fenster.Show();
+            Application.DoEvents();
+            return fenster;
+        }
+
+        /// <summary>
+        /// Chooses a menu entry as a click does.
+        /// </summary>
+        private static void Menue(Hauptfenster fenster, string eintrag)
+        {
+            Arbeitsordner.Feld<ToolStripMenuItem>(fenster, eintrag).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static T Offen<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().Last();
+        }
+
+        private static T Feld<T>(object form, string name)
+        {
+            return Arbeitsordner.Feld<T>(form, name);
+        }
+
+        [Fact]
+        public void SettingChangedInTheSettingsWindowIsSavedAndReloadsTheMenus()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner);
+                Menue(fenster, "einstellungenÄndernToolStripMenuItem");
+                var einstellungen = Offen<EinstellungenAendern>();
+                var bereiche = Feld<ListBox>(einstellungen, "lstBereiche");
+                var grid = Feld<PropertyGrid>(einstellungen, "pgdEinstellungen");
+
+                TypeDescriptor.GetProperties(grid.SelectedObject)["KontenManuellVerwalten"].SetValue(grid.SelectedObject, true);
+                bereiche.SelectedIndex = 1;
+                TypeDescriptor.GetProperties(grid.SelectedObject)["Firma"].SetValue(grid.SelectedObject, "Neue Firma");
+                einstellungen.Close();
+                Application.DoEvents();
+
+                Assert.True(fenster.Visible);
+                Einstellungen.CreateOrGetInstance().Speichern(false, null);
+                Assert.Contains("<Firma>Neue Firma</Firma>", File.ReadAllText(Constants.ConfigDatei));
+                Assert.Contains("KontenManuellVerwalten=\"true\"", File.ReadAllText(Constants.ConfigDatei));
+            }
+        }
+
+        [Fact]
+        public void BackupHoldsConfigAndChartAndRestoreBringsThemBack()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner);
+                var kontenrahmen = File.ReadAllText(@"Kontenrahmen\Kontenrahmen.csv");
+                var meldungen = Arbeitsordner.MeldungenSchliessen(() => Menue(fenster, "datensicherungToolStripMenuItem"));
+                Assert.Contains(meldungen, m => m.Contains(Resources.Hauptfenster_Datensicherung_DatenGesichert));
+                var zip = Directory.GetFiles(".", "Datensicherung_*.zip").Single();
+                using (var archiv = ZipFile.Read(zip))
+                {
+                    Assert.Contains("config/garnolin.xml", archiv.EntryFileNames);
+                    Assert.Contains("Kontenrahmen/Kontenrahmen.csv", archiv.EntryFileNames);
+                    Assert.True(archiv.All(e => e.UsesEncryption));
+                }
+
+                File.WriteAllText(@"Kontenrahmen\Kontenrahmen.csv", "geändert");
+                Datensicherung.Entpacken(zip);
+
+                Assert.Equal(kontenrahmen, File.ReadAllText(@"Kontenrahmen\Kontenrahmen.csv"));
+            }
+        }
+
+        [Fact]
+        public void EditedAndNewStructuresKeepTheirValues()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner);
+                Menue(fenster, "bearbeitenToolStripMenuItem");
+                var bearbeiten = Offen<StrukturBearbeiten>();
+                Feld<TextBox>(bearbeiten, "txtStrukturName").Text = "Filialen";
+                Feld<TextBox>(bearbeiten, "txtKontenfilter0").Text = "47";
+                Feld<CheckBox>(bearbeiten, "chkExportAdjazenz").Checked = true;
+                Feld<TextBox>(bearbeiten, "txtExportAdjazenz").Text = "adjazenz.csv";
+                Feld<Button>(bearbeiten, "btnStrukturSpeichern").PerformClick();
+                Application.DoEvents();
+
+                var struktur = (Struktur)Einstellungen.CreateOrGetInstance().GetStrukturById(0);
+                Assert.Equal("Filialen", struktur.Name);
+                Assert.Equal("adjazenz.csv", struktur.ExportAdjazenz);
+                Assert.Equal("Filialen", Feld<ToolStripMenuItem>(fenster, "strukturToolStripMenuItem").Text);
+                Assert.Equal("47", Feld<TextBox>(new StrukturBearbeiten(0), "txtKontenfilter0").Text);
+
+                Menue(fenster, "hinzufügenToolStripMenuItem");
+                bearbeiten = Offen<StrukturBearbeiten>();
+                Feld<TextBox>(bearbeiten, "txtStrukturName").Text = "Neu";
+                Feld<Button>(bearbeiten, "btnStrukturSpeichern").PerformClick();
+                Application.DoEvents();
+                Assert.Equal("Neu", Einstellungen.CreateOrGetInstance().GetStrukturById(5).Name);
+                Assert.Equal("Neu", Feld<ToolStripMenuItem>(fenster, "strukturToolStripMenuItem").Text);
+            }
+        }
+
+        [Fact]
+        public void NewAccountWithADuplicateNumberIsRefusedAndTheDialogStaysOpen()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner, true);
+                Menue(fenster, "neuesKontoToolStripMenuItem");
+                var neuesKonto = Offen<NeuesKonto>();
+                Feld<ComboBox>(neuesKonto, "cmbKontoNr").Text = "4711";
+                Feld<ComboBox>(neuesKonto, "cmbKontoBezeichnung").Text = "Doppelt";
+
+                var meldungen = Arbeitsordner.MeldungenSchliessen(() => Feld<Button>(neuesKonto, "btnSpeichern").PerformClick());
+                Assert.Contains(meldungen, m => m.Contains("Es existiert bereits ein Konto mit der Kontonummer '4711'!"));
+                Assert.True(neuesKonto.Visible);
+
+                Feld<ComboBox>(neuesKonto, "cmbKontoNr").Text = "4799";
+                Feld<Button>(neuesKonto, "btnSpeichern").PerformClick();
+                Application.DoEvents();
+                Assert.False(neuesKonto.Visible);
+                Assert.Contains("4799 - Doppelt", Feld<CheckedListBox>(fenster, "clbRechteKontenliste").Items.Cast<object>().Select(k => k.ToString()));
+            }
+        }
+
+        [Fact]
+        public void NewSearchFilterIsAddedToTheFilterMenu()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner);
+                Menue(fenster, "neuenSuchfilterErstellenToolStripMenuItem");
+                var suchfilter = Offen<SuchfilterBearbeiten>();
+                Feld<TextBox>(suchfilter, "textBox1").Text = "Kasse";
+                Feld<System.Collections.Generic.List<TextBox>>(suchfilter, "_txtRegex")[0].Text = "47";
+                Feld<Button>(suchfilter, "btnSuchfeldSpeichern").PerformClick();
+                Application.DoEvents();
+
+                var menue = Feld<ToolStripMenuItem>(fenster, "kontenfilterToolStripMenuItem").DropDownItems;
+                Assert.Equal("Kasse", menue[menue.Count - 1].Text);
+                Assert.Equal("Kasse", Einstellungen.CreateOrGetInstance().GetMetafilterListe().Last());
+            }
+        }
+
+        [Fact]
+        public void SaveDialogSavesTheOpenedStructuresAndEndingWithoutSavingCloses()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner);
+                Menue(fenster, "speichernToolStripMenuItem");
+                Feld<Button>(Offen<SpeichernDialog>(), "btnSpeichern").PerformClick();
+                Application.DoEvents();
+                Assert.True(File.Exists(@"Xml\Struktur_FB.xml"));
+                Assert.True(File.Exists(Constants.ConfigDatei));
+                Assert.True(fenster.Enabled && fenster.Visible);
+
+                Menue(fenster, "beendenToolStripMenuItem");
+                var dialog = Offen<SpeichernDialog>();
+                Assert.True(Feld<Button>(dialog, "btnNichtSpeichern").Visible);
+                Feld<Button>(dialog, "btnNichtSpeichern").PerformClick();
+                Application.DoEvents();
+                Assert.True(fenster.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void StartFolderChooserRefusesAnEmptyNameAndAnInvalidFolder()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var waehlen = new VerzeichnisWaehlen();
+                waehlen.Show();
+                var meldungen = Arbeitsordner.MeldungenSchliessen(() => Feld<Button>(waehlen, "btnEintragNeu").PerformClick());
+                Feld<TextBox>(waehlen, "txtName").Text = "Test";
+                Feld<TextBox>(waehlen, "txtPfad").Text = Path.Combine(ordner.Pfad, "fehlt");
+                meldungen.AddRange(Arbeitsordner.MeldungenSchliessen(() => Feld<Button>(waehlen, "btnEintragNeu").PerformClick()));
+
+                Assert.Contains(meldungen, m => m.Contains(Resources.VerzeichnisWaehlen_NeuerEintrag_NameLeer));
+                Assert.Contains(meldungen, m => m.Contains(Resources.VerzeichnisWaehlen_NeuerEintrag_UngueltigesVerzeichnis));
+                Assert.True(waehlen.Visible);
+                Assert.Empty(Feld<ListBox>(waehlen, "lstAuswahl").Items);
+
+                Feld<TextBox>(waehlen, "txtPfad").Text = ordner.Pfad;
+                Feld<Button>(waehlen, "btnEintragNeu").PerformClick();
+                Assert.Single(Feld<ListBox>(waehlen, "lstAuswahl").Items);
+            }
+        }
+    }
+}
