@@ -301,7 +301,8 @@ namespace GarnoLin.Model
                 pfad = pfad.Substring(1); // führendes ; entfernen
 
                 // A path equal to StrukturPfad.NichtZugeordnet is reported as StrukturPfad.Leerstelle.
-                return StrukturPfadBuilder.Build(pfad) == StrukturPfad.NichtZugeordnet ? StrukturPfad.Leerstelle : StrukturPfadBuilder.Build(pfad);
+                var strukturPfad = StrukturPfadBuilder.Build(pfad);
+                return strukturPfad == StrukturPfad.NichtZugeordnet ? StrukturPfad.Leerstelle : strukturPfad;
             }
         }
         /// <summary>
@@ -327,7 +328,8 @@ namespace GarnoLin.Model
                 }
                 pfad = pfad.Substring(1); // führendes ; entfernen                
             
-                return StrukturPfadBuilder.Build(pfad) == StrukturPfad.NichtZugeordnet ? StrukturPfad.Leerstelle : StrukturPfadBuilder.Build(pfad);
+                var strukturPfad = StrukturPfadBuilder.Build(pfad);
+                return strukturPfad == StrukturPfad.NichtZugeordnet ? StrukturPfad.Leerstelle : strukturPfad;
             }
         }
 
