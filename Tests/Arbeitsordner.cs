@@ -60,16 +60,21 @@ namespace Tests
             File.WriteAllLines(@"Kontenrahmen\Kontenrahmen.csv", zeilen, Constants.CsvEncoding);
         }
 
+        public static string[] Kontenzeile(string nummer)
+        {
+            return File.ReadAllLines(@"Kontenrahmen\Kontenrahmen.csv", Constants.CsvEncoding).First(z => z.StartsWith(nummer + ";")).Split(';');
+        }
+
         public static string Konto(string nummer, string name, string pfad = "")
         {
             return nummer + ";" + name + ";A;;1;;;;;;" + pfad;
         }
 
         /// <summary>
-        /// Runs the action while every modal window that it opens is closed; returns the texts of
-        /// the message boxes among them.
+        /// Runs the action while every modal window that it opens is closed, or answered by the
+        /// given action; returns the texts of the message boxes among them.
         /// </summary>
-        public static List<string> MeldungenSchliessen(Action aktion)
+        public static List<string> MeldungenSchliessen(Action aktion, Action<Form> antworten = null)
         {
             var meldungen = new List<string>();
             var timer = new Timer {Interval = 200};
@@ -78,7 +83,8 @@ namespace Tests
                               foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                               {
                                   if (form.GetType().Name.Contains("MessageBox")) meldungen.Add(Texte(form));
-                                  form.Close();
+                                  if (antworten != null) antworten(form);
+                                  else form.Close();
                               }
                           };
             timer.Start();

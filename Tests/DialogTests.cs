@@ -17,7 +17,7 @@ namespace Tests
         private static Hauptfenster Fenster(Arbeitsordner ordner, bool kontenManuell = false)
         {
             ordner.Konfiguration(config => config.KontenManuellVerwalten = kontenManuell);
-            ordner.Kontenrahmen(5, Arbeitsordner.Konto("4711", "Kasse"));
+            ordner.Kontenrahmen(5, Arbeitsordner.Konto("4711", "Kasse"), Arbeitsordner.Konto("8400", "Erloese"));
             var fenster = new Hauptfenster();
             fenster.Show();
             Application.DoEvents();
@@ -49,6 +49,8 @@ namespace Tests
             using (var ordner = new Arbeitsordner())
             {
                 var fenster = Fenster(ordner);
+                var funktionen = Feld<ToolStripMenuItem>(fenster, "funktionenToolStripMenuItem");
+                Assert.False(funktionen.Visible);
                 Menue(fenster, "einstellungenÄndernToolStripMenuItem");
                 var einstellungen = Offen<EinstellungenAendern>();
                 var bereiche = Feld<ListBox>(einstellungen, "lstBereiche");
@@ -61,6 +63,7 @@ namespace Tests
                 Application.DoEvents();
 
                 Assert.True(fenster.Visible);
+                Assert.True(funktionen.Visible);
                 Einstellungen.CreateOrGetInstance().Speichern(false, null);
                 Assert.Contains("<Firma>Neue Firma</Firma>", File.ReadAllText(Constants.ConfigDatei));
                 Assert.Contains("KontenManuellVerwalten=\"true\"", File.ReadAllText(Constants.ConfigDatei));
@@ -170,6 +173,7 @@ namespace Tests
             using (var ordner = new Arbeitsordner())
             {
                 var fenster = Fenster(ordner);
+                File.Delete(Constants.ConfigDatei);
                 Menue(fenster, "speichernToolStripMenuItem");
                 Feld<Button>(Offen<SpeichernDialog>(), "btnSpeichern").PerformClick();
                 Application.DoEvents();
@@ -206,6 +210,121 @@ namespace Tests
                 Feld<TextBox>(waehlen, "txtPfad").Text = ordner.Pfad;
                 Feld<Button>(waehlen, "btnEintragNeu").PerformClick();
                 Assert.Single(Feld<ListBox>(waehlen, "lstAuswahl").Items);
+            }
+        }
+
+        /// <summary>
+        /// Changes the current structure in its dialog and presses OK.
+        /// </summary>
+        private static void StrukturAendern(Hauptfenster fenster, string menue, string feld, string wert)
+        {
+            Menue(fenster, menue);
+            var bearbeiten = Offen<StrukturBearbeiten>();
+            Feld<TextBox>(bearbeiten, feld).Text = wert;
+            Feld<Button>(bearbeiten, "btnStrukturSpeichern").PerformClick();
+            Application.DoEvents();
+        }
+
+        private static void Speichern(Hauptfenster fenster)
+        {
+            Menue(fenster, "speichernToolStripMenuItem");
+            Feld<Button>(Offen<SpeichernDialog>(), "btnSpeichern").PerformClick();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void ChangedStructureFilterAppliesToTheListsAtOnce()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner);
+                StrukturAendern(fenster, "bearbeitenToolStripMenuItem", "txtKontenfilter0", "47");
+                var rechts = Feld<Kontenliste>(fenster, "_rechteKontenliste");
+                rechts.Aktualisieren();
+
+                Assert.Equal(new[] {"4711 - Kasse"}, rechts.Liste.Items.Cast<object>().Select(k => k.ToString()));
+            }
+        }
+
+        [Fact]
+        public void RenamedStructureSavesItsTreeUnderTheNewName()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner);
+                StrukturAendern(fenster, "bearbeitenToolStripMenuItem", "txtStrukturName", "Struktur_FB2");
+                Feld<TextBox>(fenster, "txtEbeneNeu").Text = "Neu";
+                Feld<Button>(fenster, "btnEbeneNeu").PerformClick();
+                Speichern(fenster);
+
+                Assert.False(File.Exists(@"Xml\Struktur_FB.xml"));
+                Assert.Contains("Name=\"Neu\"", File.ReadAllText(@"Xml\Struktur_FB2.xml"));
+            }
+        }
+
+        [Fact]
+        public void AfterANewStructureTheChartRowsAreAsWideAsItsHeader()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner);
+                StrukturAendern(fenster, "hinzufügenToolStripMenuItem", "txtStrukturName", "Neu");
+                Speichern(fenster);
+
+                var zeilen = File.ReadAllLines(@"Kontenrahmen\Kontenrahmen.csv");
+                Assert.Equal(70, zeilen[0].Split(';').Length);
+                Assert.All(zeilen, z => Assert.Equal(70, z.Split(';').Length));
+            }
+        }
+
+        /// <summary>
+        /// Chooses Administration and enters the password in the password box.
+        /// </summary>
+        private static void Freischalten(Hauptfenster fenster, string passwort)
+        {
+            Arbeitsordner.MeldungenSchliessen(() => Menue(fenster, "administrationToolStripMenuItem"), f =>
+                                              {
+                                                  f.Controls.OfType<TextBox>().Single().Text = passwort;
+                                                  f.DialogResult = DialogResult.OK;
+                                              });
+        }
+
+        [Fact]
+        public void AdminMenusOpenOnlyWithThePasswordAndCloseAgain()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner);
+                var administration = Feld<ToolStripMenuItem>(fenster, "administrationToolStripMenuItem");
+                var einstellungen = Feld<ToolStripMenuItem>(fenster, "einstellungenToolStripMenuItem");
+                Freischalten(fenster, "falsch");
+                Assert.True(administration.Visible);
+                Assert.False(einstellungen.Visible);
+                Freischalten(fenster, "<ADMIN_PASSWORD>");
+                Assert.False(administration.Visible);
+                Assert.True(einstellungen.Visible);
+
+                Menue(fenster, "administrationBeendenToolStripMenuItem");
+                Assert.True(administration.Visible);
+                Assert.False(einstellungen.Visible);
+            }
+        }
+
+        [Fact]
+        public void ModeSwitchSwapsTheStructureAndDatenfelderMenus()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner);
+                var struktur = Feld<ToolStripMenuItem>(fenster, "strukturToolStripMenuItem");
+                var datenfelder = Feld<ToolStripMenuItem>(fenster, "datenfelderToolStripMenuItem");
+
+                Arbeitsordner.MeldungenSchliessen(() => Menue(fenster, "modusDatenfelderToolStripMenuItem"));
+                Assert.False(struktur.Visible);
+                Assert.True(datenfelder.Visible);
+                Arbeitsordner.MeldungenSchliessen(() => Menue(fenster, "modusStrukturToolStripMenuItem"));
+                Assert.True(struktur.Visible);
+                Assert.False(datenfelder.Visible);
             }
         }
     }

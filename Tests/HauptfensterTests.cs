@@ -16,20 +16,27 @@ namespace Tests
         /// </summary>
         private static Hauptfenster Fenster(Arbeitsordner ordner, params string[] konten)
         {
+            return FensterMitBaum(ordner, "<Ebene Name=\"A\"><Ebene Name=\"B\" /></Ebene><Ebene Name=\"100 - Umsatz\" />", konten);
+        }
+
+        /// <summary>
+        /// The main window on Struktur_FB with keine Zuordnung and the given levels.
+        /// </summary>
+        private static Hauptfenster FensterMitBaum(Arbeitsordner ordner, string ebenen, params string[] konten)
+        {
             ordner.Konfiguration();
             ordner.Kontenrahmen(5, konten);
             Directory.CreateDirectory(@"Xml\");
-            File.WriteAllText(@"Xml\Struktur_FB.xml", "<Ebene Name=\"Struktur_FB\"><Ebene Name=\"keine Zuordnung\" /><Ebene Name=\"A\"><Ebene Name=\"B\" /></Ebene>" +
-                                                      "<Ebene Name=\"100 - Umsatz\" /></Ebene>");
+            File.WriteAllText(@"Xml\Struktur_FB.xml", "<Ebene Name=\"Struktur_FB\"><Ebene Name=\"keine Zuordnung\" />" + ebenen + "</Ebene>");
             var fenster = new Hauptfenster();
             fenster.Show();
             Application.DoEvents();
             return fenster;
         }
 
-        private static T Feld<T>(Hauptfenster fenster, string name)
+        private static T Feld<T>(object form, string name)
         {
-            return Arbeitsordner.Feld<T>(fenster, name);
+            return Arbeitsordner.Feld<T>(form, name);
         }
 
         private static TreeNode Knoten(Hauptfenster fenster, params int[] indizes)
@@ -199,6 +206,154 @@ namespace Tests
                     Assert.Empty(ergebnis.Nodes);
                     Assert.Equal("Struktur_FB", baum.SelectedNode.Text);
                 }
+            }
+        }
+
+        [Fact]
+        public void TopLevelCanBeAddedAtTheRootWhileAccountsAreUnassigned()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner, Arbeitsordner.Konto("4712", "Bank"));
+                Waehlen(fenster, Knoten(fenster, 1));
+                Waehlen(fenster, Knoten(fenster));
+                Assert.True(Feld<Button>(fenster, "btnEbeneNeu").Enabled);
+
+                Feld<TextBox>(fenster, "txtEbeneNeu").Text = "C";
+                Feld<Button>(fenster, "btnEbeneNeu").PerformClick();
+                Assert.Equal("C", Knoten(fenster, 3).Text);
+            }
+        }
+
+        [Fact]
+        public void RenamingALevelMovesTheAccountsOfThatLevelOnly()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = FensterMitBaum(ordner, "<Ebene Name=\"Kasse\" /><Ebene Name=\"Aktiva\"><Ebene Name=\"Kasse\" /></Ebene>",
+                                             Arbeitsordner.Konto("1000", "Kasse", "Aktiva;Kasse"), Arbeitsordner.Konto("1200", "Handkasse", "Kasse"));
+                Feld<EbeneCommands>(fenster, "_ebeneCommands").Admin = true;
+                Waehlen(fenster, Knoten(fenster, 1));
+                Feld<TextBox>(fenster, "txtEbeneUmb").Text = "KasseX";
+                Arbeitsordner.MeldungenSchliessen(() => Feld<Button>(fenster, "btnEbeneUmb").PerformClick(), f => f.DialogResult = DialogResult.Yes);
+
+                Assert.Equal("KasseX", Knoten(fenster, 1).Text);
+                Waehlen(fenster, Knoten(fenster, 2, 0));
+                Assert.Equal(new[] {"1000 - Kasse"}, Eintraege(fenster, "clbLinkeKontenliste"));
+                Waehlen(fenster, Knoten(fenster, 1));
+                Assert.Equal(new[] {"1200 - Handkasse"}, Eintraege(fenster, "clbLinkeKontenliste"));
+            }
+        }
+
+        [Fact]
+        public void AccountFilterMenuRestrictsTheRightList()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                ordner.Konfiguration(config => config.Suchfilter.Add(new Suchfilter("Vierer", "^4")));
+                var fenster = Fenster(ordner, Arbeitsordner.Konto("4400", "Kasse"), Arbeitsordner.Konto("6300", "Miete"));
+                Feld<ToolStripMenuItem>(fenster, "kontenfilterToolStripMenuItem").DropDownItems[3].PerformClick();
+
+                Assert.Equal(new[] {"4400 - Kasse"}, Eintraege(fenster, "clbRechteKontenliste"));
+            }
+        }
+
+        [Fact]
+        public void CountLabelKeepsThePathsTotalWhenTheSearchNarrowsTheList()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner, Arbeitsordner.Konto("4711", "Kasse"), Arbeitsordner.Konto("4712", "Bank"));
+                var liste = Feld<Kontenliste>(fenster, "_rechteKontenliste");
+                liste.Suchen.Text = "4711";
+                liste.Aktualisieren();
+
+                Assert.Equal("0 / 2", Feld<Label>(fenster, "lblRechteKontenlisteAnzahl").Text);
+                liste.Liste.SetItemChecked(0, true);
+                Assert.Equal("1 / 2", Feld<Label>(fenster, "lblRechteKontenlisteAnzahl").Text);
+            }
+        }
+
+        [Fact]
+        public void SearchHitAmongUnassignedAccountsOpensKeineZuordnung()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner, Arbeitsordner.Konto("4400", "Kasse"));
+                var ergebnis = Feld<TreeView>(fenster, "tvwSuchergebnis");
+                Feld<TabControl>(fenster, "tabKontoFunktionen").SelectedIndex = 2;
+                Feld<RadioButton>(fenster, "rdbMetaSucheKonten").Checked = true;
+                Feld<TextBox>(fenster, "txtMetaSuche").Text = "^4";
+                Feld<Button>(fenster, "btnMetaSuche").PerformClick();
+                Assert.Equal("keine Zuordnung", ergebnis.Nodes[0].Nodes[0].Text);
+                ergebnis.SelectedNode = ergebnis.Nodes[0].Nodes[0].Nodes[0];
+                Application.DoEvents();
+
+                Assert.Equal("keine Zuordnung", Feld<TreeView>(fenster, "tvwStrukturbaum").SelectedNode.Text);
+                Assert.Equal("4400 - Kasse", Feld<CheckedListBox>(fenster, "clbLinkeKontenliste").SelectedItem.ToString());
+            }
+        }
+
+        [Fact]
+        public void EditedDataFieldIsSavedAndAMixedFieldKeepsEachAccountsValue()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                ordner.Konfiguration(config => config.KontoDatenfelder[2].Darstellung = 1);
+                var fenster = Fenster(ordner, "4711;Kasse;A;;1", "4712;Bank;A;;2");
+                var rechts = Feld<CheckedListBox>(fenster, "clbRechteKontenliste");
+                rechts.SetItemChecked(0, true);
+                rechts.SetItemChecked(1, true);
+                Feld<TabControl>(fenster, "tabKontoFunktionen").SelectedIndex = 1;
+                Assert.Equal("*", Feld<GroupBox>(fenster, "grpKontoSTK").Controls[0].Text);
+
+                Feld<GroupBox>(fenster, "grpKontoArt").Controls[0].Text = "P";
+                Feld<Button>(fenster, "btnKontoUebernehmen").PerformClick();
+                Einstellungen.CreateOrGetInstance().Speichern(true, StrukturbaumBuilder.GeoeffneteStrukturen());
+
+                Assert.Equal(new[] {"P", "", "1"}, Arbeitsordner.Kontenzeile("4711").Skip(2).Take(3));
+                Assert.Equal(new[] {"P", "", "2"}, Arbeitsordner.Kontenzeile("4712").Skip(2).Take(3));
+            }
+        }
+
+        [Fact]
+        public void LevelSettingsAreSavedIntoTheStructureXml()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner);
+                typeof(Hauptfenster).GetField("_admin", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(fenster, true);
+                Waehlen(fenster, Knoten(fenster, 1, 0));
+                Feld<TabControl>(fenster, "tabKontoFunktionen").SelectedIndex = 3;
+                Feld<TextBox>(fenster, "txtEbeneSplit").Text = "S1";
+                Feld<TextBox>(fenster, "txtEbeneNameStk").Text = "Stk B";
+                Feld<TextBox>(fenster, "txtEbeneLink").Text = "A\\B";
+                Feld<Button>(fenster, "btnEbeneUebernehmen").PerformClick();
+                Einstellungen.CreateOrGetInstance().Speichern(true, StrukturbaumBuilder.GeoeffneteStrukturen());
+
+                var b = System.Xml.Linq.XDocument.Parse(File.ReadAllText(@"Xml\Struktur_FB.xml")).Descendants("Ebene").Single(e => (string)e.Attribute("Name") == "B");
+                Assert.Equal(new[] {"S1", "Stk B", "A\\B"}, new[] {"Split", "NameStk", "Link"}.Select(a => (string)b.Attribute(a)));
+            }
+        }
+
+        [Fact]
+        public void ChangeLogAndAccountListWindowsListTheirEntries()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                var fenster = Fenster(ordner, Arbeitsordner.Konto("4711", "Kasse", "100 - Umsatz"));
+                Waehlen(fenster, Knoten(fenster, 1, 0));
+                Feld<TextBox>(fenster, "txtEbeneNeu").Text = "C";
+                Feld<Button>(fenster, "btnEbeneNeu").PerformClick();
+                Feld<ToolStripMenuItem>(fenster, "changeLogToolStripMenuItem").PerformClick();
+                var changeLog = Application.OpenForms.OfType<Auflistungsfenster>().Single(f => f.Text == "Änderungen");
+                Assert.Contains("EbeneHinzufuegen", Feld<RichTextBox>(changeLog, "rtbText").Text);
+
+                Waehlen(fenster, Knoten(fenster, 2));
+                typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                               .Invoke(Feld<TreeView>(fenster, "tvwStrukturbaum"), new object[] {System.EventArgs.Empty});
+                var kontenliste = Application.OpenForms.OfType<Auflistungsfenster>().Single(f => f.Text == "Kontenliste 100 - Umsatz");
+                Assert.Equal("4711 - Kasse\n", Feld<RichTextBox>(kontenliste, "rtbText").Text);
             }
         }
     }

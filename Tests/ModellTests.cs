@@ -22,17 +22,16 @@ namespace Tests
             File.WriteAllText(@"Xml\Struktur_FB.xml", Baum);
         }
 
-        private static string[] Kontenzeile(string nummer)
-        {
-            return File.ReadAllLines(@"Kontenrahmen\Kontenrahmen.csv", Constants.CsvEncoding).First(z => z.StartsWith(nummer + ";")).Split(';');
-        }
-
         [Fact]
         public void LoadedAccountIsAssignedAndSavedIntoChartTreeAndExports()
         {
             using (var ordner = new Arbeitsordner())
             {
-                ordner.Konfiguration(config => config.Strukturdefinitionen[0].ExportAdjazenz = "adjazenz.csv");
+                ordner.Konfiguration(config =>
+                                     {
+                                         config.Strukturdefinitionen[0].ExportAdjazenz = "adjazenz.csv";
+                                         config.Strukturdefinitionen[0].KontenInStruktur = true;
+                                     });
                 ordner.Kontenrahmen(5, Arbeitsordner.Konto("4711", "Kasse", "A;B"), Arbeitsordner.Konto("4712", "Bank"));
                 BaumSchreiben();
                 var einstellungen = Einstellungen.CreateOrGetInstance();
@@ -43,8 +42,9 @@ namespace Tests
                 baum.Kontenrahmen.KontenVerschieben(baum.Kontenrahmen.GetKonten(StrukturPfad.Leerstelle), b.Pfad);
                 einstellungen.Speichern(true, StrukturbaumBuilder.GeoeffneteStrukturen());
 
-                Assert.Equal(new[] {"A", "B", ""}, Kontenzeile("4712").Skip(10).Take(3));
-                Assert.Contains(XDocument.Parse(File.ReadAllText(@"Xml\Struktur_FB.xml")).Descendants("Ebene"), e => (string)e.Attribute("Name") == "B");
+                Assert.Equal(new[] {"A", "B", ""}, Arbeitsordner.Kontenzeile("4712").Skip(10).Take(3));
+                var ebeneB = XDocument.Parse(File.ReadAllText(@"Xml\Struktur_FB.xml")).Descendants("Ebene").Single(e => (string)e.Attribute("Name") == "B");
+                Assert.Equal(new[] {"4711", "4712"}, ebeneB.Elements("Konto").Select(k => (string)k.Attribute("Konto_Nr")));
                 Assert.Contains("A;B;;;;;;;;", File.ReadAllLines(@"Strukturen\Struktur_FB.csv"));
                 var adjazenz = File.ReadAllLines(@"Export\adjazenz.csv");
                 Assert.Equal("StrukturId;Name;Filter;Parent", adjazenz[0]);
@@ -67,7 +67,7 @@ namespace Tests
 
                 einstellungen.Speichern(true, new List<IStruktur> {fb.AktuelleStruktur});
 
-                var zeile = Kontenzeile("4711");
+                var zeile = Arbeitsordner.Kontenzeile("4711");
                 Assert.Equal("F", zeile[10]);
                 Assert.Equal("", zeile[20]);
             }
@@ -133,7 +133,8 @@ namespace Tests
 
                 Assert.Equal(new[] {"4711", "4712"}, einstellungen.Kontenrahmen.GetKonten().Select(k => k.KontoNr));
                 Assert.Equal(new[] {"4712"}, einstellungen.Kontenrahmen.NeueKonten.Select(k => k.KontoNr));
-                Assert.Equal(StrukturPfad.Leerstelle, einstellungen.Kontenrahmen.NeueKonten[0].GetStrukturPfad(4));
+                // The short row is read with empty fields and one empty path per structure.
+                Assert.Equal("4712;Bank;A" + new string(';', 57), ((Konto)einstellungen.Kontenrahmen.NeueKonten[0]).GetKontoCsv(new int[0]));
             }
         }
 

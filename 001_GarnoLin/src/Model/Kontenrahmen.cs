@@ -32,9 +32,8 @@ namespace GarnoLin.Model
 
         public void KontenpfadUmbenennen(int id, string pfadAlt, string pfadNeu)
         {
-            // Matches the path itself and paths under it. Contains also matches pfadAlt followed
-            // by ";" anywhere in the string, not only at the start.
-            var konten = _konten.Where(kto => kto.GetStrukturPfad(id).ToString().Contains(pfadAlt + ";") || kto.GetStrukturPfad(id).ToString().Equals(pfadAlt)).ToList();
+            // Matches the path itself and paths under it, that is paths starting with pfadAlt.
+            var konten = _konten.Where(kto => kto.GetStrukturPfad(id).ToString().StartsWith(pfadAlt + ";") || kto.GetStrukturPfad(id).ToString().Equals(pfadAlt)).ToList();
             foreach (var konto in konten)
             { 
 				// Replaces the first pfadAlt.Length characters, e.g. "A;B;C" with old "A;B" and

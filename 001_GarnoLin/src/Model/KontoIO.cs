@@ -12,11 +12,12 @@ namespace GarnoLin.Model
     public class KontoIO
     {
         /// <summary>
-        /// Set from the config before the chart is read; every record gets at least this many paths.
+        /// Set from the config before the chart is read and when a structure is added; every record
+        /// gets and writes at least this many paths.
         /// </summary>
         public static int AnzahlStrukturen;
 
-        private static readonly string VerschEintraege = "*";
+        private static readonly string _verschEintraege = "*";
 
         public List<string> KontoKmf = new List<string>();
 
@@ -59,9 +60,10 @@ namespace GarnoLin.Model
         public string GetKontoCsv(int[] strukturen)
         {
             var csv = new List<string>(KontoKmf);
-            for (var i = 0; i < _pfad.Count; i++)
+            // One path block per structure, as many as the chart's header has.
+            for (var i = 0; i < _pfad.Count || i < AnzahlStrukturen; i++)
             {
-                csv.Add((strukturen.Contains(i) || i >= _pfadBackup.Count ? _pfad[i] : _pfadBackup[i]).ToString());
+                csv.Add((strukturen.Contains(i) || i >= _pfadBackup.Count ? GetStrukturPfad(i) : _pfadBackup[i]).ToString());
             }
             return string.Join(";", csv.ToArray());
         }
@@ -102,7 +104,7 @@ namespace GarnoLin.Model
         {
             for (var i = 0; i < Constants.Kdf; i++)
             {
-                if (kto[i] != VerschEintraege && !kto[i].Equals(KontoKmf[i])) kto[i] = VerschEintraege;
+                if (kto[i] != _verschEintraege && !kto[i].Equals(KontoKmf[i])) kto[i] = _verschEintraege;
             }
             return kto;
         }
@@ -115,7 +117,7 @@ namespace GarnoLin.Model
         {
             for (var i = 2; i < Constants.Kdf; i++)
             {
-                if (kto.KontoKmf[i] != VerschEintraege) KontoKmf[i] = kto.KontoKmf[i];
+                if (kto.KontoKmf[i] != _verschEintraege) KontoKmf[i] = kto.KontoKmf[i];
             }
         }
     }

@@ -460,7 +460,7 @@ namespace GarnoLin.View
             // +1/-1 is applied to the per-path total.
             if (((IKonto)kl.Liste.Items[e.Index]).Checked != (e.NewValue == CheckState.Checked))
             {
-                kl.AnzahlUpdate(_strukturbaum.Kontenrahmen.Count(kl.Pfad),
+                kl.AnzahlUpdate(_strukturbaum.KontenrahmenFilter.Count(kl.Pfad),
                                 e.NewValue == CheckState.Checked ? 1 : -1);
                 ((IKonto)kl.Liste.Items[e.Index]).Checked = e.NewValue == CheckState.Checked;
             }
@@ -878,7 +878,7 @@ namespace GarnoLin.View
             // The first two drop-down entries are "new filter" and the separator, so filter
             // numbers start at 0 from item index 2. Example: item index 4 gives filter 2.
             _strukturbaum.Filter = kontenfilterToolStripMenuItem.DropDownItems.IndexOf(tsi) - 2;
-            _rechteKontenliste.Aktualisieren();
+            _rechteKontenliste.Aktualisieren(_strukturbaum.KontenrahmenFilter, _rechteKontenliste.Pfad);
         }
 
         private void TimerFreischaltenTick(object sender, EventArgs e)

@@ -59,7 +59,7 @@ namespace GarnoLin.View
 
         private static string ConfigMitFileDialogSuchen()
         {
-            var ofd = new OpenFileDialog {Filter = "Konfiguration|config.xml"};
+            var ofd = new OpenFileDialog {Filter = "Konfiguration|*garnolin.xml"};
             ofd.ShowDialog();
 
             // The path is cut just before "config\garnolin.xml", so the installation folder keeps

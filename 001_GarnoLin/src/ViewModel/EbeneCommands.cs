@@ -14,7 +14,7 @@ namespace GarnoLin.ViewModel
 
         public EbeneCommands()
         {
-            EbeneNeu = new ActionCommand(p => EbeneHinzufuegen((TextBox)p), p => Knoten != null && !Strukturbaum.KontenInAktuellemKnotenVorhanden());
+            EbeneNeu = new ActionCommand(p => EbeneHinzufuegen((TextBox)p), p => Knoten != null && (Knoten.Level == 0 || !Strukturbaum.KontenInAktuellemKnotenVorhanden()));
             EbeneUmbenennen = new ActionCommand(p => Umbenennen((TextBox)p),
                                                 p => Knoten != null && Knoten.Level != 0 && Knoten.Pfad != StrukturPfad.Leerstelle && (Knoten.Level > 2 || Admin));
             EbeneLoeschen = new ActionCommand(p => Loeschen(),

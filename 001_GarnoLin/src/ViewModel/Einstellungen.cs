@@ -427,6 +427,7 @@ namespace GarnoLin.ViewModel
                 // The ID is the list position, as every load assigns it.
                 struktur.ID = _config.Strukturdefinitionen.Count;
                 _config.Strukturdefinitionen.Add(struktur);
+                KontoIO.AnzahlStrukturen = AnzahlStrukturen;
             }
         }
 

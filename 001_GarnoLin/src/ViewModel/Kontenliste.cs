@@ -130,7 +130,7 @@ namespace GarnoLin.ViewModel
             {
                 if (konten[i].Checked) Liste.SetItemChecked(i, true);
             }
-            AnzahlUpdate(konten.Count, konten.Count(kto => kto.Checked));
+            AnzahlUpdate(_kontenfilter.Count(Pfad), konten.Count(kto => kto.Checked));
         }
 
         /// <summary>

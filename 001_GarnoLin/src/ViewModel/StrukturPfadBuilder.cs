@@ -9,14 +9,14 @@ namespace GarnoLin.ViewModel
     /// </summary>
     internal static class StrukturPfadBuilder
     {
-        private static readonly Dictionary<string, StrukturPfad> Pfade = new Dictionary<string, StrukturPfad>();
+        private static readonly Dictionary<string, StrukturPfad> _pfade = new Dictionary<string, StrukturPfad>();
 
         public static StrukturPfad Build(string csv)
         {
             var pfad = new StrukturPfad(csv);
             StrukturPfad vorhanden;
-            if (Pfade.TryGetValue(pfad.ToString(), out vorhanden)) return vorhanden;
-            Pfade.Add(pfad.ToString(), pfad);
+            if (_pfade.TryGetValue(pfad.ToString(), out vorhanden)) return vorhanden;
+            _pfade.Add(pfad.ToString(), pfad);
             return pfad;
         }
     }

@@ -77,7 +77,9 @@ namespace GarnoLin.ViewModel
             var auswahl = e.Node;
             if (auswahl == null || auswahl.Level == 0) return;
             var ordner = auswahl.Level == 1 ? auswahl : auswahl.Parent;
-            EbeneAufrufen(_pfade[ordner.Index].Oeffnen(Strukturbaum.Wurzelknoten), EventArgs.Empty);
+            // The folder of unassigned accounts opens the "keine Zuordnung" level.
+            var pfad = _pfade[ordner.Index] == StrukturPfad.Leerstelle ? StrukturPfad.NichtZugeordnet : _pfade[ordner.Index];
+            EbeneAufrufen(pfad.Oeffnen(Strukturbaum.Wurzelknoten), EventArgs.Empty);
             if (auswahl.Level != 2) return;
             _linkeKontenliste.SelectedItem = _linkeKontenliste.Items.Cast<object>().FirstOrDefault(kto => kto.ToString().Equals(auswahl.Text));
         }

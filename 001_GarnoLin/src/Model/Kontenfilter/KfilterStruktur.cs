@@ -14,31 +14,40 @@ namespace GarnoLin.Model.Kontenfilter
     {
         private readonly Kontenrahmen _kontenrahmen;
         private readonly IStruktur _struktur;
-        private readonly Regex _kontenfilter;
 
         public KfilterStruktur(Kontenrahmen kontenrahmen, IStruktur struktur)
         {
             _kontenrahmen = kontenrahmen;
             _struktur = struktur;
-            try
+        }
+
+        /// <summary>
+        /// The structure's current pattern, so a changed Kontenfilter applies at once.
+        /// </summary>
+        private Regex Kontenfilter
+        {
+            get
             {
-                _kontenfilter = new Regex(struktur.Kontenfilter);
-            }
-            catch (Exception)
-            {
-                // An invalid pattern falls back to an empty regex, which matches every account.
-                _kontenfilter = new Regex("");
+                try
+                {
+                    return new Regex(_struktur.Kontenfilter);
+                }
+                catch (Exception)
+                {
+                    // An invalid pattern falls back to an empty regex, which matches every account.
+                    return new Regex("");
+                }
             }
         }
 
         public List<IKonto> GetKonten()
         {
-            return _kontenrahmen.GetKonten().Where(Passt).ToList();
+            return Filtern(_kontenrahmen.GetKonten());
         }
 
         public List<IKonto> GetKonten(IStrukturPfad pfad)
         {
-            return _kontenrahmen.GetKonten(_struktur.ID, pfad).Where(Passt).ToList();
+            return Filtern(_kontenrahmen.GetKonten(_struktur.ID, pfad));
         }
 
         public int Count(IStrukturPfad pfad)
@@ -57,9 +66,10 @@ namespace GarnoLin.Model.Kontenfilter
         /// <summary>
         /// The filter is applied to the account record, not only to the account number.
         /// </summary>
-        private bool Passt(IKonto kto)
+        private List<IKonto> Filtern(IEnumerable<IKonto> konten)
         {
-            return _kontenfilter.IsMatch(((Konto)kto).GetKontoDatensatz());
+            var kontenfilter = Kontenfilter;
+            return konten.Where(kto => kontenfilter.IsMatch(((Konto)kto).GetKontoDatensatz())).ToList();
         }
     }
 }

@@ -10,7 +10,6 @@ namespace GarnoLin.ViewModel.IO
 	{
 		private readonly IStruktur _aktuelleStruktur;
 		public IEbeneTreeNode AktuellerKnoten { get; set; }
-		private readonly string _datei;
 		private readonly IEbeneTreeNode _root;
 		private readonly IKontenfilter _kontenrahmenFilter;
 		private readonly Einstellungen _einstellungen = Einstellungen.CreateOrGetInstance();
@@ -20,10 +19,18 @@ namespace GarnoLin.ViewModel.IO
 			_aktuelleStruktur = struktur;
 			// The tree is read from the structure's XML file once; later saves and exports work on
 			// this same root.
-			_datei = _einstellungen.GetXmlDatei(_aktuelleStruktur);
 			_kontenrahmenFilter = _einstellungen.GetKontenrahmen(_aktuelleStruktur.ID);
-			var treeviewXml = new TreeviewXml(_datei, _aktuelleStruktur);
+			var treeviewXml = new TreeviewXml(Datei, _aktuelleStruktur);
 			_root = treeviewXml.Laden();
+		}
+
+		/// <summary>
+		/// The XML file that the structure's name gives now, so a renamed structure saves under
+		/// its new name.
+		/// </summary>
+		private string Datei
+		{
+			get { return _einstellungen.GetXmlDatei(_aktuelleStruktur); }
 		}
 
 		public IEbeneTreeNode Wurzelknoten
@@ -71,14 +78,14 @@ namespace GarnoLin.ViewModel.IO
 
         private void StrukturXmlSpeichern()
         {
-            var struktur = new TreeviewXml(_datei, _aktuelleStruktur);
+            var struktur = new TreeviewXml(Datei, _aktuelleStruktur);
             struktur.Speichern(_root);
         }
 
 		public void KontenUmhaengen()
 		{
 			var doc = KontenUmhaengenRecursive(_root, 0, -1);
-			doc.Save(_datei);
+			doc.Save(Datei);
 		}
 
 		/// <summary>
@@ -137,7 +144,7 @@ namespace GarnoLin.ViewModel.IO
 
 		internal void Loeschen()
 		{
-			File.Delete(_datei);
+			File.Delete(Datei);
 		}
 
 		internal void NeuEinlesen(Dateiformat dateiformat, string dateiname)
