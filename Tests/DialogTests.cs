@@ -115,11 +115,7 @@ namespace Tests
                 Assert.Equal("Filialen", Feld<ToolStripMenuItem>(fenster, "strukturToolStripMenuItem").Text);
                 Assert.Equal("47", Feld<TextBox>(new StrukturBearbeiten(0), "txtKontenfilter0").Text);
 
-                Menue(fenster, "hinzufügenToolStripMenuItem");
-                bearbeiten = Offen<StrukturBearbeiten>();
-                Feld<TextBox>(bearbeiten, "txtStrukturName").Text = "Neu";
-                Feld<Button>(bearbeiten, "btnStrukturSpeichern").PerformClick();
-                Application.DoEvents();
+                StrukturAendern(fenster, "hinzufügenToolStripMenuItem", "txtStrukturName", "Neu");
                 Assert.Equal("Neu", Einstellungen.CreateOrGetInstance().GetStrukturById(5).Name);
                 Assert.Equal("Neu", Feld<ToolStripMenuItem>(fenster, "strukturToolStripMenuItem").Text);
             }
@@ -174,9 +170,7 @@ namespace Tests
             {
                 var fenster = Fenster(ordner);
                 File.Delete(Constants.ConfigDatei);
-                Menue(fenster, "speichernToolStripMenuItem");
-                Feld<Button>(Offen<SpeichernDialog>(), "btnSpeichern").PerformClick();
-                Application.DoEvents();
+                Speichern(fenster);
                 Assert.True(File.Exists(@"Xml\Struktur_FB.xml"));
                 Assert.True(File.Exists(Constants.ConfigDatei));
                 Assert.True(fenster.Enabled && fenster.Visible);
