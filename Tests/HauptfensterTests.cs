@@ -251,10 +251,13 @@ namespace Tests
             using (var ordner = new Arbeitsordner())
             {
                 ordner.Konfiguration(config => config.Suchfilter.Add(new Suchfilter("Vierer", "^4")));
-                var fenster = Fenster(ordner, Arbeitsordner.Konto("4400", "Kasse"), Arbeitsordner.Konto("6300", "Miete"));
+                var fenster = Fenster(ordner, Arbeitsordner.Konto("4400", "Kasse"), Arbeitsordner.Konto("6300", "Miete"),
+                                      Arbeitsordner.Konto("4100", "Bank", "A"), Arbeitsordner.Konto("6000", "Lohn", "A"));
+                Waehlen(fenster, Knoten(fenster, 1));
                 Feld<ToolStripMenuItem>(fenster, "kontenfilterToolStripMenuItem").DropDownItems[3].PerformClick();
 
                 Assert.Equal(new[] {"4400 - Kasse"}, Eintraege(fenster, "clbRechteKontenliste"));
+                Assert.Equal(new[] {"4100 - Bank"}, Eintraege(fenster, "clbLinkeKontenliste"));
             }
         }
 

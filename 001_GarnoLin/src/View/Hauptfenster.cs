@@ -879,6 +879,7 @@ namespace GarnoLin.View
             // numbers start at 0 from item index 2. Example: item index 4 gives filter 2.
             _strukturbaum.Filter = kontenfilterToolStripMenuItem.DropDownItems.IndexOf(tsi) - 2;
             _rechteKontenliste.Aktualisieren(_strukturbaum.KontenrahmenFilter, _rechteKontenliste.Pfad);
+            _strukturbaum.PfadSetzenUndAktualisieren(_linkeKontenliste);
         }
 
         private void TimerFreischaltenTick(object sender, EventArgs e)
