@@ -160,6 +160,12 @@ namespace Tests
                 var menue = Feld<ToolStripMenuItem>(fenster, "kontenfilterToolStripMenuItem").DropDownItems;
                 Assert.Equal("Kasse", menue[menue.Count - 1].Text);
                 Assert.Equal("Kasse", Einstellungen.CreateOrGetInstance().GetMetafilterListe().Last());
+
+                // Closed without saving, the dialog adds nothing.
+                Menue(fenster, "neuenSuchfilterErstellenToolStripMenuItem");
+                Offen<SuchfilterBearbeiten>().Close();
+                Application.DoEvents();
+                Assert.Equal(4, menue.Count);
             }
         }
 
@@ -246,7 +252,20 @@ namespace Tests
             using (var ordner = new Arbeitsordner())
             {
                 var fenster = Fenster(ordner);
-                StrukturAendern(fenster, "bearbeitenToolStripMenuItem", "txtStrukturName", "Struktur_FB2");
+                Speichern(fenster);
+                File.WriteAllText(@"Xml\Struktur_TEK.xml", "<Ebene Name=\"Struktur_TEK\" />");
+                Menue(fenster, "bearbeitenToolStripMenuItem");
+                var bearbeiten = Offen<StrukturBearbeiten>();
+                Feld<TextBox>(bearbeiten, "txtStrukturName").Text = "Struktur_TEK";
+                // A name whose file exists already is refused, and the dialog stays open.
+                var meldungen = Arbeitsordner.MeldungenSchliessen(() => Feld<Button>(bearbeiten, "btnStrukturSpeichern").PerformClick());
+                Assert.Contains(meldungen, m => m.Contains("Struktur_TEK"));
+                Assert.True(bearbeiten.Visible);
+                Assert.Equal("Struktur_FB", Einstellungen.CreateOrGetInstance().GetStrukturById(0).Name);
+
+                Feld<TextBox>(bearbeiten, "txtStrukturName").Text = "Struktur_FB2";
+                Feld<Button>(bearbeiten, "btnStrukturSpeichern").PerformClick();
+                Application.DoEvents();
                 Feld<TextBox>(fenster, "txtEbeneNeu").Text = "Neu";
                 Feld<Button>(fenster, "btnEbeneNeu").PerformClick();
                 Speichern(fenster);

@@ -61,22 +61,29 @@ namespace Tests
         {
             using (var ordner = new Arbeitsordner())
             {
-                var fenster = Fenster(ordner, Arbeitsordner.Konto("4711", "Kasse"), Arbeitsordner.Konto("4712", "Bank"));
+                var fenster = Fenster(ordner, Arbeitsordner.Konto("4711", "Kasse"), Arbeitsordner.Konto("4712", "Bank"), Arbeitsordner.Konto("4713", "Zinsen"));
                 Waehlen(fenster, Knoten(fenster, 1, 0));
                 var rechts = Feld<CheckedListBox>(fenster, "clbRechteKontenliste");
 
                 rechts.SetItemChecked(0, true);
-                Assert.Equal("1 / 2", Feld<Label>(fenster, "lblRechteKontenlisteAnzahl").Text);
+                Assert.Equal("1 / 3", Feld<Label>(fenster, "lblRechteKontenlisteAnzahl").Text);
                 Feld<Button>(fenster, "btnKontenAlleNachLinks").PerformClick();
 
                 Assert.Equal(new[] {"4711 - Kasse"}, Eintraege(fenster, "clbLinkeKontenliste"));
-                Assert.Equal(new[] {"4712 - Bank"}, Eintraege(fenster, "clbRechteKontenliste"));
+                Assert.Equal(new[] {"4712 - Bank", "4713 - Zinsen"}, Eintraege(fenster, "clbRechteKontenliste"));
                 Assert.Equal("1 / 1", Feld<Label>(fenster, "lblLinkeKontenlisteAnzahl").Text);
                 Assert.Equal(Constants.ColorKontenebene, Knoten(fenster, 1, 0).ForeColor);
 
                 Feld<Button>(fenster, "btnKontenAlleNachRechts").PerformClick();
                 Assert.Empty(Eintraege(fenster, "clbLinkeKontenliste"));
-                Assert.Equal(new[] {"4711 - Kasse", "4712 - Bank"}, Eintraege(fenster, "clbRechteKontenliste"));
+                Assert.Equal(new[] {"4711 - Kasse", "4712 - Bank", "4713 - Zinsen"}, Eintraege(fenster, "clbRechteKontenliste"));
+
+                // With Shift held, checking 4713 after 4711 also checks the account between them.
+                rechts.SetItemChecked(0, true);
+                typeof(Hauptfenster).GetField("_shiftTasteGedrueckt", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(fenster, true);
+                rechts.SetItemChecked(2, true);
+                Assert.Equal("3 / 3", Feld<Label>(fenster, "lblRechteKontenlisteAnzahl").Text);
+                Assert.Equal(3, Feld<Kontenliste>(fenster, "_rechteKontenliste").Auswahl.Count);
             }
         }
 
@@ -357,6 +364,28 @@ namespace Tests
                                .Invoke(Feld<TreeView>(fenster, "tvwStrukturbaum"), new object[] {System.EventArgs.Empty});
                 var kontenliste = Application.OpenForms.OfType<Auflistungsfenster>().Single(f => f.Text == "Kontenliste 100 - Umsatz");
                 Assert.Equal("4711 - Kasse\n", Feld<RichTextBox>(kontenliste, "rtbText").Text);
+            }
+        }
+
+        [Fact]
+        public void LinkModeListsThePairedAccountsAndFindsTheParallelLevel()
+        {
+            using (var ordner = new Arbeitsordner())
+            {
+                // Werk 1 links to Werk 2 down to the tenth level, where Werk 2 also has a longer name.
+                var werk1 = string.Concat(Enumerable.Range(2, 9).Select(i => "<Ebene Name=\"W1 a" + i + "\">")) + string.Concat(Enumerable.Repeat("</Ebene>", 9));
+                var werk2 = string.Concat(Enumerable.Range(2, 8).Select(i => "<Ebene Name=\"W2 a" + i + "\">")) + "<Ebene Name=\"W2 a10 alt\" /><Ebene Name=\"W2 a10\" />" +
+                            string.Concat(Enumerable.Repeat("</Ebene>", 8));
+                var fenster = FensterMitBaum(ordner, "<Ebene Name=\"Werk 1\" Link=\"Werk 2\" LinkOption=\"W2\">" + werk1 + "</Ebene><Ebene Name=\"Werk 2\">" + werk2 + "</Ebene>",
+                                             Arbeitsordner.Konto("1000", "Bank", "Werk 1;" + string.Join(";", Enumerable.Range(2, 9).Select(i => "W1 a" + i))),
+                                             Arbeitsordner.Konto("4000", "Bank Werk 2"), Arbeitsordner.Konto("4", "Kurz"));
+                Waehlen(fenster, Knoten(fenster, 1, 0, 0, 0, 0, 0, 0, 0, 0, 0));
+                Feld<Kontenliste>(fenster, "_rechteKontenliste").Suchen.Text = "40";
+                Feld<CheckBox>(fenster, "chkVerknuepfen").Checked = true;
+
+                Assert.Equal(new[] {"4000 - Bank Werk 2"}, Eintraege(fenster, "clbRechteKontenliste"));
+                Assert.Equal("Werk 2;" + string.Join(";", Enumerable.Range(2, 9).Select(i => "W2 a" + i)),
+                             Feld<ToolTip>(fenster, "toolTips").GetToolTip(Feld<Button>(fenster, "btnKontenAlleZurVernuepfung")));
             }
         }
     }

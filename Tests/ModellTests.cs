@@ -14,7 +14,7 @@ namespace Tests
     public class ModellTests
     {
         private const string Baum = "<Ebene Name=\"Struktur_FB\"><Ebene Name=\"keine Zuordnung\" /><Ebene Name=\"A\"><Ebene Name=\"B\" /></Ebene>" +
-                                    "<Ebene Name=\"100 - Umsatz\" /></Ebene>";
+                                    "<Ebene Name=\"4713 - Alt\" CaseStk=\"1\" /><Ebene Name=\"100 - Umsatz\" CaseStk=\"1\" /></Ebene>";
 
         private static void BaumSchreiben()
         {
@@ -30,9 +30,11 @@ namespace Tests
                 ordner.Konfiguration(config =>
                                      {
                                          config.Strukturdefinitionen[0].ExportAdjazenz = "adjazenz.csv";
+                                         config.Strukturdefinitionen[0].ExportUebersetzungStk = "stk.csv";
                                          config.Strukturdefinitionen[0].KontenInStruktur = true;
                                      });
-                ordner.Kontenrahmen(5, Arbeitsordner.Konto("4711", "Kasse", "A;B"), Arbeitsordner.Konto("4712", "Bank"));
+                ordner.Kontenrahmen(5, Arbeitsordner.Konto("4711", "Kasse", "A;B"), Arbeitsordner.Konto("4712", "Bank"),
+                                    Arbeitsordner.Konto("4713", "Zinsen", "100 - Umsatz"));
                 BaumSchreiben();
                 var einstellungen = Einstellungen.CreateOrGetInstance();
                 var baum = new Strukturbaum(einstellungen.ErsteStruktur);
@@ -49,6 +51,8 @@ namespace Tests
                 var adjazenz = File.ReadAllLines(@"Export\adjazenz.csv");
                 Assert.Equal("StrukturId;Name;Filter;Parent", adjazenz[0]);
                 Assert.Contains("A;B;;;;;;;;;B;;A;;;;;;;;;", adjazenz);
+                // 4713 is the number of an unmapped manufacturer account and a dealer account of 100.
+                Assert.Equal(new[] {"Konto_Nr_Hersteller;Konto_Nr_Split;Konto_Nr_Haendler;Info", "100;100;4713;"}, File.ReadAllLines(@"Export\stk.csv"));
             }
         }
 
@@ -81,8 +85,10 @@ namespace Tests
                 ordner.Konfiguration();
                 ordner.Kontenrahmen(5, Arbeitsordner.Konto("4711", "Kasse", "P;Q"), Arbeitsordner.Konto("4712", "Bank"));
                 BaumSchreiben();
-                File.WriteAllLines(@"Strukturen\import.csv", new[] {"Ebene1;Ebene2;Ebene3;Ebene4;Ebene5;Ebene6;Ebene7;Ebene8;Ebene9;Ebene10", "X;Y"});
-                File.WriteAllLines(@"Strukturen\uebersetzung.csv", new[] {"Konto_Nr_Hersteller;Konto_Nr_Split;Konto_Nr_Haendler;Info", "100;;4712 - Bank;"});
+                // A full-depth row, then the same row again with one more field.
+                var tief = string.Join(";", Enumerable.Range(1, 10).Select(i => "T" + i));
+                File.WriteAllLines(@"Strukturen\import.csv", new[] {"Ebene1;Ebene2;Ebene3;Ebene4;Ebene5;Ebene6;Ebene7;Ebene8;Ebene9;Ebene10", "X;Y", tief, tief + ";"});
+                File.WriteAllLines(@"Strukturen\uebersetzung.csv", new[] {"Konto_Nr_Hersteller;Konto_Nr_Split;Konto_Nr_Haendler;Info", "100;;4712 - Bank;", "10;;4711 - Kasse;"});
                 var einstellungen = Einstellungen.CreateOrGetInstance();
                 var baum = new Strukturbaum(einstellungen.ErsteStruktur);
 
@@ -91,6 +97,8 @@ namespace Tests
                 StrukturbaumBuilder.NeuEinlesen(baum.AktuelleStruktur, Dateiformat.Uebersetzung, @"Strukturen\uebersetzung.csv");
 
                 Assert.True(baum.Wurzelknoten.Find("X").HasChild("Y"));
+                var t10 = Enumerable.Range(2, 9).Aggregate(baum.Wurzelknoten.Children.Single(k => k.Text == "T1"), (k, i) => k.Children.Single(c => c.Text == "T" + i));
+                Assert.Empty(t10.Children);
                 Assert.True(baum.Wurzelknoten.Find("P").HasChild("Q"));
                 Assert.Equal(new[] {"4712"}, baum.Kontenrahmen.GetKonten(baum.Wurzelknoten.Find("100 - Umsatz").Pfad).Select(k => k.KontoNr));
             }

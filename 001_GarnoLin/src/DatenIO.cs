@@ -85,11 +85,10 @@ namespace GarnoLin
         {
           string str1 = strArray1[index1];
           // Each line is padded to the column count of Constants.Leerstelle so subclasses can
-          // index fixed columns; a line with more fields than that throws
-          // IndexOutOfRangeException.
+          // index fixed columns; fields beyond that count are left out.
           string[] strArray2 = Constants.Leerstelle.Split(';');
           int index2 = 0;
-          foreach (string str2 in str1.Split(';'))
+          foreach (string str2 in str1.Split(';').Take(strArray2.Length))
             strArray2[index2++] = str2;
           stringList.Add(string.Join(";", strArray2));
           ++index1;

@@ -106,12 +106,14 @@ namespace GarnoLin
         {
             //Verzeichnis für Logdateien erstellen
             verzeichnisErstellen("config\\logs\\");
+            StartIdAbfragen();
             Logging("GarnoLin - Start", "info");
         }
 
         private void KonfigurationsdateiLaden()
         {
             config = GarnoLinConfig.Load();
+            for (int i = 0; i < config.Strukturdefinitionen.Count; i++) config.Strukturdefinitionen[i].ID = i;
         }
 
         private void VerzeichnissePruefen()
@@ -403,6 +405,7 @@ namespace GarnoLin
             EinstellungenAendern settingsForm = new EinstellungenAendern(config);
             
             settingsForm.FormClosed += formClosedEventHandler;
+            settingsForm.Show();
         }
     }
 

@@ -1533,7 +1533,7 @@ namespace GarnoLin
             // 
             this.lblNeueUnterebene.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.lblNeueUnterebene.AutoSize = true;
-            this.lblNeueUnterebene.Location = new System.Drawing.Point(7, 965);
+            this.lblNeueUnterebene.Location = new System.Drawing.Point(7, 39);
             this.lblNeueUnterebene.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.lblNeueUnterebene.Name = "lblNeueUnterebene";
             this.lblNeueUnterebene.Size = new System.Drawing.Size(125, 17);

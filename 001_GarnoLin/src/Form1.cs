@@ -497,40 +497,38 @@ namespace GarnoLin
         /// </summary>
         private void clbKontenliste_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            if (!this.endloseRekursionVermeiden)
+            CheckedListBox clb = sender as CheckedListBox;
+            Kontenliste kontenliste = (clb == this.rechteKontenliste.Liste) ? this.rechteKontenliste : this.linkeKontenliste;
+            // The counter changes only when the stored Konto.Checked really differs from the
+            // new state. This keeps repeated events for the same item from counting twice.
+            if (((Konto)clb.Items[e.Index]).Checked != (e.NewValue == CheckState.Checked)) // Anzahl ändern
             {
-                CheckedListBox clb = sender as CheckedListBox;
-                Kontenliste kontenliste = (clb == this.rechteKontenliste.Liste) ? this.rechteKontenliste : this.linkeKontenliste;
-                // The counter changes only when the stored Konto.Checked really differs from the
-                // new state. This keeps repeated events for the same item from counting twice.
-                if (((Konto)clb.Items[e.Index]).Checked != (e.NewValue == CheckState.Checked)) // Anzahl ändern
-                {
-                    kontenliste.AnzahlUpdate(this.kontenrahmen.Count(kontenliste.Pfad), e.NewValue == CheckState.Checked ? 1 : -1);
-                    ((Konto)clb.Items[e.Index]).Checked = e.NewValue == CheckState.Checked;
-                }
-                // With Shift held, every item between the previous anchor and this one takes the
-                // anchor's state. The items are checked one by one, and each would raise ItemCheck
-                // again.
-                if (this.shiftTasteGedrueckt)
-                {
-                    bool value = kontenliste.Liste.GetItemChecked(kontenliste.AktuellerIndex);
-                    int increment = (e.Index > kontenliste.AktuellerIndex) ? -1 : 1;
-
-                    // While the flag is set, the ItemCheck events raised by SetItemChecked are
-                    // ignored. Without it the range fill would recurse and move the anchor on
-                    // every step.
-                    this.endloseRekursionVermeiden = true;
-                    // Example with anchor 4 and click 10: increment is -1, so items 10 down to 5
-                    // are set. The anchor itself keeps its state.
-                    for (int i = e.Index; i != kontenliste.AktuellerIndex; i += increment)
-                    {
-                        kontenliste.Liste.SetItemChecked(i, value);
-                    }
-                    this.endloseRekursionVermeiden = false;
-                }
-                // The clicked item becomes the anchor for the next Shift range.
-                kontenliste.AktuellerIndex = e.Index;
+                kontenliste.AnzahlUpdate(this.kontenrahmen.Count(kontenliste.Pfad), e.NewValue == CheckState.Checked ? 1 : -1);
+                ((Konto)clb.Items[e.Index]).Checked = e.NewValue == CheckState.Checked;
             }
+            if (this.endloseRekursionVermeiden) return;
+            // With Shift held, every item between the previous anchor and this one takes the
+            // anchor's state. The items are checked one by one, and each would raise ItemCheck
+            // again.
+            if (this.shiftTasteGedrueckt)
+            {
+                bool value = kontenliste.Liste.GetItemChecked(kontenliste.AktuellerIndex);
+                int increment = (e.Index > kontenliste.AktuellerIndex) ? -1 : 1;
+
+                // While the flag is set, the ItemCheck events raised by SetItemChecked only
+                // update the counter. Without it the range fill would recurse and move the anchor
+                // on every step.
+                this.endloseRekursionVermeiden = true;
+                // Example with anchor 4 and click 10: increment is -1, so items 10 down to 5
+                // are set. The anchor itself keeps its state.
+                for (int i = e.Index; i != kontenliste.AktuellerIndex; i += increment)
+                {
+                    kontenliste.Liste.SetItemChecked(i, value);
+                }
+                this.endloseRekursionVermeiden = false;
+            }
+            // The clicked item becomes the anchor for the next Shift range.
+            kontenliste.AktuellerIndex = e.Index;
         }
 
         private void btnKontenAlleNachLinks_Click(object sender, EventArgs e)
@@ -1289,7 +1287,8 @@ namespace GarnoLin
         private void SuchfilterBearbeiten_FormClosed(object sender, FormClosedEventArgs e)
         {
             // This relies on the new filter being appended at the end of the list, so only that
-            // last entry is added to the menu.
+            // last entry is added to the menu; closed without saving, the menu lists them all.
+            if (this.kontenfilterToolStripMenuItem.DropDownItems.Count - 2 >= einstellungen.getMetafilterListe().Length) return;
             this.KontenfilterHinzufuegen(einstellungen.getMetafilterListe().Last());
         }
 
@@ -1347,6 +1346,7 @@ namespace GarnoLin
             DialogResult dialogResult = form.ShowDialog();
             // value takes the text on Cancel as well. Callers must check the result.
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
         }
 

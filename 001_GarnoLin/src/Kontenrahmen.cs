@@ -80,9 +80,9 @@ namespace GarnoLin
         /// <param name="pfadNeu">Neuer (neuer) Pfad</param>
         public void KontenpfadUmbenennen(int id, string pfadAlt, string pfadNeu)
         {
-            // Renames a folder and every subfolder: the first pfadAlt.Length characters are
-            // replaced, e.g. renaming "A;B" to "X" turns "A;B;C" into "X;C".
-            var kontenInStruktur = konten.Where(kto => (kto.getPfad(id).Contains(pfadAlt + ";") || kto.getPfad(id).Equals(pfadAlt))).ToList();
+            // Renames a folder and every subfolder, the paths that start with it: the first
+            // pfadAlt.Length characters are replaced, e.g. renaming "A;B" to "X" turns "A;B;C" into "X;C".
+            var kontenInStruktur = konten.Where(kto => (kto.getPfad(id).StartsWith(pfadAlt + ";") || kto.getPfad(id).Equals(pfadAlt))).ToList();
             foreach (var kto in kontenInStruktur)
             {
                 kto.setPfad(id, pfadNeu + kto.getPfad(id).Substring(pfadAlt.Length));
@@ -124,9 +124,9 @@ namespace GarnoLin
             // Pairs every account in pfad with every account in pfad2. For term "1.23", pos is 2:
             // characters 2–3 of KontoNr must equal "23", and KontoNr from index 4 on must equal
             // the other account's KontoNr from index 4. Distinct removes an account that matched
-            // several partners.
+            // several partners. Account numbers shorter than the term never match.
             return getKonten(id, pfad).SelectMany<Konto, Konto, o<Konto, Konto>>(kto => getKonten(id, pfad2), (kto, kto2) => new o<Konto, Konto>(kto, kto2))
-                .Where(c => c.kto.KontoNr.Substring(pos, suchbegriff.Length - pos).Equals(suchbegriff.Substring(pos)) && c.kto.KontoNr.Substring(suchbegriff.Length).Equals(c.kto2.KontoNr.Substring(suchbegriff.Length)))
+                .Where(c => c.kto.KontoNr.Length >= suchbegriff.Length && c.kto2.KontoNr.Length >= suchbegriff.Length && c.kto.KontoNr.Substring(pos, suchbegriff.Length - pos).Equals(suchbegriff.Substring(pos)) && c.kto.KontoNr.Substring(suchbegriff.Length).Equals(c.kto2.KontoNr.Substring(suchbegriff.Length)))
                 .Select(c => c.kto)
                 .Distinct()
                 .ToList();

@@ -114,13 +114,14 @@ namespace GarnoLin
         }
 
         /// <summary>
-        /// Run after a save, so the paths just written become the new backup; paths added beyond
-        /// the backup's length are not copied.
+        /// Run after a save, so the paths just written become the new backup; the backup grows
+        /// with paths added beyond its length.
         /// </summary>
         public void setPfadBackup(int[] strukturen)
         {
-            for (int i = 0; i < pfadBackup.Count; i++)
+            for (int i = 0; i < Pfad.Count; i++)
             {
+                if (i >= pfadBackup.Count) pfadBackup.Add(Constants.Leerstelle);
                 if (strukturen.Contains(i))
                 {
                     pfadBackup[i] = Pfad[i];

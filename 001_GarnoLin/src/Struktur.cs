@@ -6,8 +6,8 @@ namespace GarnoLin
   public class Struktur
   {
     /// <summary>
-    /// Every instance gets the next number from a static counter, deserialized ones included. ID
-    /// therefore depends on creation order, not on the XML, and also sets the CSV column block.
+    /// Every instance gets the next number from a static counter, deserialized ones included;
+    /// loading the settings then sets ID to the list position, which also sets the CSV column block.
     /// </summary>
     private static int Count = 0;
     private int id = 0;
@@ -31,6 +31,10 @@ namespace GarnoLin
       get
       {
         return this.id;
+      }
+      set
+      {
+        this.id = value;
       }
     }
 
@@ -157,7 +161,6 @@ namespace GarnoLin
 
     public Struktur()
     {
-      // ID has no setter, so XmlSerializer neither writes it nor reads it back.
       this.id = Struktur.Count++;
       this.Name = "Struktur_" + (object) this.ID;
       this.Beschreibung = "";

@@ -462,11 +462,20 @@ namespace GarnoLin
         private void btnStrukturSpeichern_Click(object sender, EventArgs e)
         {
             // A renamed structure moves its XML file first, if it was saved yet, so the file keeps
-            // matching struktur.Name; File.Move throws if the target name already exists.
+            // matching struktur.Name. A name that cannot be a file name or already has one is
+            // refused and the dialog stays open.
             if (!struktur.Name.Equals(txtStrukturName.Text))
             {
-                if (System.IO.File.Exists(einstellungen.GetXmlPfad() + struktur.Name + ".xml"))
-                    System.IO.File.Move(einstellungen.GetXmlPfad() + struktur.Name + ".xml", einstellungen.GetXmlPfad() + txtStrukturName.Text + ".xml");
+                try
+                {
+                    if (System.IO.File.Exists(einstellungen.GetXmlPfad() + struktur.Name + ".xml"))
+                        System.IO.File.Move(einstellungen.GetXmlPfad() + struktur.Name + ".xml", einstellungen.GetXmlPfad() + txtStrukturName.Text + ".xml");
+                }
+                catch (Exception ex) when (ex is System.IO.IOException || ex is ArgumentException || ex is NotSupportedException)
+                {
+                    MessageBox.Show(string.Format("Die Struktur kann nicht in '{0}' umbenannt werden: {1}", txtStrukturName.Text, ex.Message));
+                    return;
+                }
                 struktur.Name = txtStrukturName.Text;
             }
             struktur.Beschreibung = txtBeschreibung.Text;

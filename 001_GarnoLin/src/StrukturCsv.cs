@@ -53,8 +53,8 @@ namespace GarnoLin
 
     private EbeneTreeNode pfadOeffnen(EbeneTreeNode currentNode, ref List<string> pfad)
     {
-      // An empty field marks the end of the path, so descending stops there.
-      if (pfad[0] != "")
+      // An empty field or the end of the row marks the end of the path, so descending stops there.
+      if (pfad.Count > 0 && pfad[0] != "")
       {
         foreach (EbeneTreeNode node in currentNode.Nodes)
         {
@@ -71,7 +71,7 @@ namespace GarnoLin
 
     private EbeneTreeNode pfadAnlegen(EbeneTreeNode currentNode, List<string> pfad)
     {
-      if (pfad[0] != "")
+      if (pfad.Count > 0 && pfad[0] != "")
       {
         EbeneTreeNode node = new EbeneTreeNode(pfad[0]);
         EbeneTreeNode ebeneTreeNode = node;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace GarnoLin.Export {
@@ -89,7 +90,7 @@ namespace GarnoLin.Export {
         protected override void aktuelleZeileVerarbeiten(string zeile)
         {
             String[] values = zeile.Split(Constants.Semikolon);
-            EbeneTreeNode currentNode = aktuelleStruktur.strukturbaum.KnotenSuchen("^" + values[0]);
+            EbeneTreeNode currentNode = aktuelleStruktur.strukturbaum.KnotenSuchen("^" + Regex.Escape(values[0] + suchkriterium));
             if (currentNode == null)
             {
                 currentNode = neuesHerstellerkonto(values[0], values[1]); //values: [0]: Herstellerkonto; [1]: Splitkonto
@@ -115,7 +116,7 @@ namespace GarnoLin.Export {
                 }
             }
             EbeneTreeNode neueHerstellerkonto = new EbeneTreeNode(herstellerkonto + suchkriterium);
-            neueHerstellerkonto.NameStk = splitkonto;
+            neueHerstellerkonto.Split = splitkonto;
             neueHerstellerkonten.Nodes.Add(neueHerstellerkonto);
             return neueHerstellerkonto;
         }

@@ -359,16 +359,16 @@ namespace GarnoLin.Model
             while(true)
             {
                 // Walks down one level at a time until the original path runs out with an empty
-                // field.
-                if (pfad[linkNode.Level].Equals(""))
+                // field or ends at the tenth level.
+                if (linkNode.Level >= pfad.Length || pfad[linkNode.Level].Equals(""))
                     break;
 
                 List<TreeNode> childList;
 
-                // Each step keeps the child matching LinkOption followed by the rest of the
-                // original level name after its first LinkOption.Length characters. Name parts are
-                // used as a regex unescaped. A level name shorter than LinkOption throws.
-                childList = linkNode.Nodes.Cast<TreeNode>().Where(node => Regex.IsMatch(node.Text, filter + pfad[linkNode.Level].Substring(filter.Length))).ToList();
+                // Each step keeps the child whose whole name is LinkOption followed by the rest of
+                // the original level name after its first LinkOption.Length characters, taken
+                // literally. A level name shorter than LinkOption throws.
+                childList = linkNode.Nodes.Cast<TreeNode>().Where(node => Regex.IsMatch(node.Text, "^(?:" + filter + ")" + Regex.Escape(pfad[linkNode.Level].Substring(filter.Length)) + "$")).ToList();
 
                 // A missing level ends the search with null and not a partial result.
                 if (childList.Count == 0)
@@ -411,9 +411,9 @@ namespace GarnoLin.Model
         /// <returns>Knoten, von dem aus der Pfad gebildet werden kann.</returns>
         public static EbeneTreeNode PfadOeffnen(EbeneTreeNode currentNode, List<string> pfad)
         {
-            // Consumes pfad while matching. The caller's list is changed, and an empty list throws
-            // at pfad[0].
-            if (pfad[0] != "")
+            // Consumes pfad while matching, until an empty field or the end of the list. The
+            // caller's list is changed.
+            if (pfad.Count > 0 && pfad[0] != "")
             {
                 foreach (TreeNode node in currentNode.Nodes)
                 {

@@ -6,7 +6,7 @@ namespace GarnoLin.View
 {
     /// <summary>
     /// The settings window: the parts of the live config on the left, the values of the chosen
-    /// part on the right, changed in place. It shows itself from the constructor.
+    /// part on the right, changed in place.
     /// </summary>
     public class EinstellungenAendern : Form
     {
@@ -26,7 +26,6 @@ namespace GarnoLin.View
             foreach (var filter in config.Suchfilter)
                 lstBereiche.Items.Add(new KeyValuePair<string, object>("Suchfilter " + filter.Bezeichnung, filter));
             lstBereiche.SelectedIndex = 0;
-            Show();
         }
 
         private void LstBereicheSelectedIndexChanged(object sender, System.EventArgs e)

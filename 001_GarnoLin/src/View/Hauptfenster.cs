@@ -365,7 +365,8 @@ namespace GarnoLin.View
         {
             // Debounce for the left search box. The first keystroke starts the 2000 ms timer. Each
             // further keystroke assigns Interval again, which restarts the countdown, so the list
-            // refreshes 2 s after typing stops.
+            // refreshes 2 s after typing stops. A pending search of the right list runs at once.
+            if (timerSuche.Enabled && timerSuche.Tag != _linkeKontenliste) TimerSucheTick(timerSuche, e);
             if (!timerSuche.Enabled)
             {
                 timerSuche.Tag = _linkeKontenliste;
@@ -452,8 +453,6 @@ namespace GarnoLin.View
 
         private void ClbKontenlisteItemCheck(object sender, ItemCheckEventArgs e)
         {
-            // Set only during the Shift range fill below.
-            if (_endloseRekursionVermeiden) return;
             var akt = sender as CheckedListBox;
             var kl = akt == _rechteKontenliste.Liste ? _rechteKontenliste : _linkeKontenliste;
             // Changes the counter and the model only when the model's state really differs. The
@@ -465,12 +464,14 @@ namespace GarnoLin.View
                 ((IKonto)kl.Liste.Items[e.Index]).Checked = e.NewValue == CheckState.Checked;
             }
 
+            // Set only during the Shift range fill below.
+            if (_endloseRekursionVermeiden) return;
             if (_shiftTasteGedrueckt)
             {
                 var wert = kl.Liste.GetItemChecked(kl.AktuellerIndex);
                 var znm = e.Index > kl.AktuellerIndex ? -1 : 1;
                 // SetItemChecked raises ItemCheck again for each item. This flag makes those
-                // nested calls return at once, so they neither recurse nor update the count.
+                // nested calls return after the model and the count, so they do not recurse.
                 _endloseRekursionVermeiden = true;
                 // Shift-click range fill: every item from the clicked index up to, but not
                 // including, the previous index gets the previous item's state. Example: previous
@@ -827,7 +828,9 @@ namespace GarnoLin.View
         private void SuchfilterBearbeitenFormClosed(object sender, FormClosedEventArgs e)
         {
             // Takes the last stored filter as the one just created and appends it to the menu
-            // without rebuilding the menu.
+            // without rebuilding the menu. Closed without saving, the menu already lists every
+            // filter after "new filter" and the separator.
+            if (kontenfilterToolStripMenuItem.DropDownItems.Count - 2 >= _einstellungen.GetMetafilterListe().Length) return;
             var tsi = new ToolStripMenuItem(_einstellungen.GetMetafilterListe().Last(), null, MenuItemKontenfilterClick);
             kontenfilterToolStripMenuItem.DropDownItems.Add(tsi);
         }
@@ -1906,6 +1909,7 @@ namespace GarnoLin.View
             txtEbeneBetriebStk.Name = "txtEbeneBetriebStk";
             txtEbeneBetriebStk.Size = new Size(30, 20);
             txtEbeneBetriebStk.TabIndex = 24;
+            txtEbeneBetriebStk.TextChanged += TxtZulaessigeKontenTextChanged;
             // 
             // txtEbeneBetrieb
             // 
@@ -1914,6 +1918,7 @@ namespace GarnoLin.View
             txtEbeneBetrieb.Name = "txtEbeneBetrieb";
             txtEbeneBetrieb.Size = new Size(31, 20);
             txtEbeneBetrieb.TabIndex = 24;
+            txtEbeneBetrieb.TextChanged += TxtZulaessigeKontenTextChanged;
             // 
             // txtEbeneMarkeStk
             // 
@@ -1922,6 +1927,7 @@ namespace GarnoLin.View
             txtEbeneMarkeStk.Name = "txtEbeneMarkeStk";
             txtEbeneMarkeStk.Size = new Size(24, 20);
             txtEbeneMarkeStk.TabIndex = 24;
+            txtEbeneMarkeStk.TextChanged += TxtZulaessigeKontenTextChanged;
             // 
             // txtEbeneMarke
             // 
@@ -1930,6 +1936,7 @@ namespace GarnoLin.View
             txtEbeneMarke.Name = "txtEbeneMarke";
             txtEbeneMarke.Size = new Size(24, 20);
             txtEbeneMarke.TabIndex = 24;
+            txtEbeneMarke.TextChanged += TxtZulaessigeKontenTextChanged;
             // 
             // lblCaseStk
             // 
@@ -1971,6 +1978,7 @@ namespace GarnoLin.View
             cmbEbeneCaseStk.Size = new Size(253, 21);
             cmbEbeneCaseStk.TabIndex = 22;
             cmbEbeneCaseStk.SelectedIndexChanged += CmbEbeneCaseStkSelectedIndexChanged;
+            cmbEbeneCaseStk.SelectedIndexChanged += TxtZulaessigeKontenTextChanged;
             // 
             // cmbEbeneCase
             // 
@@ -1994,6 +2002,7 @@ namespace GarnoLin.View
             cmbEbeneCase.Size = new Size(253, 21);
             cmbEbeneCase.TabIndex = 22;
             cmbEbeneCase.SelectedIndexChanged += CmbEbeneCaseSelectedIndexChanged;
+            cmbEbeneCase.SelectedIndexChanged += TxtZulaessigeKontenTextChanged;
             // 
             // lblEbeneTextKopie
             // 
@@ -2571,7 +2580,7 @@ namespace GarnoLin.View
             // 
             lblNeueUnterebene.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             lblNeueUnterebene.AutoSize = true;
-            lblNeueUnterebene.Location = new Point(5, 784);
+            lblNeueUnterebene.Location = new Point(5, 33);
             lblNeueUnterebene.Name = "lblNeueUnterebene";
             lblNeueUnterebene.Size = new Size(95, 13);
             lblNeueUnterebene.TabIndex = 28;

@@ -50,6 +50,7 @@ namespace GarnoLin.View
             // Read after ShowDialog returns, because the text box is only edited while the dialog
             // is open.
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
         }
 

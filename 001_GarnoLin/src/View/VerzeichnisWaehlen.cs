@@ -59,17 +59,19 @@ namespace GarnoLin.View
 
         private static string ConfigMitFileDialogSuchen()
         {
-            var ofd = new OpenFileDialog {Filter = "Konfiguration|*garnolin.xml"};
-            ofd.ShowDialog();
+            using (var ofd = new OpenFileDialog {Filter = "Konfiguration|*garnolin.xml"})
+            {
+                ofd.ShowDialog();
 
-            // The path is cut just before "config\garnolin.xml", so the installation folder keeps
-            // its trailing backslash. A cancelled dialog or any other file yields an empty string,
-            // which the directory check in BtnEintragNeuClick rejects.
-            var index = ofd.FileName.IndexOf(@"config\garnolin.xml");
-            if (index < 0)
-                return "";
+                // The path is cut just before "config\garnolin.xml", so the installation folder
+                // keeps its trailing backslash. A cancelled dialog or any other file yields an
+                // empty string, which the directory check in BtnEintragNeuClick rejects.
+                var index = ofd.FileName.IndexOf(@"config\garnolin.xml");
+                if (index < 0)
+                    return "";
 
-            return ofd.FileName.Substring(0, index);
+                return ofd.FileName.Substring(0, index);
+            }
         }
 
         private void TxtPfadEnter(object sender, EventArgs e)

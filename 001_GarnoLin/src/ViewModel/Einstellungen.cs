@@ -474,9 +474,9 @@ namespace GarnoLin.ViewModel
 
         public void EinstellungenAendern(FormClosedEventHandler formClosedEventHandler)
         {
-            // Only attaches the close handler; the form is not shown here.
             var einstellungenForm = new View.EinstellungenAendern(_config);
             einstellungenForm.FormClosed += formClosedEventHandler;
+            einstellungenForm.Show();
         }
     }
 }

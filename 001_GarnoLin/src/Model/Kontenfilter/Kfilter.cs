@@ -16,9 +16,9 @@ namespace GarnoLin.Model.Kontenfilter {
 
 		protected void SetKontenfilter(string filter) {
 			try {
-				// The pattern is lowercased to match the lowercased record, so the filter ignores
-				// case.
-				this.Kontenfilter = new Regex(filter.ToLower());
+				// The record is lowercased and the pattern ignores case, so the filter ignores case
+				// and escapes such as \D keep their meaning.
+				this.Kontenfilter = new Regex(filter, RegexOptions.IgnoreCase);
 			} catch (Exception) {
 				// An invalid pattern becomes an empty regex, which matches every account.
 				this.Kontenfilter = new Regex("");

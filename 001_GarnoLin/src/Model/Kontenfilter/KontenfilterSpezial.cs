@@ -24,7 +24,7 @@ namespace GarnoLin.Model.Kontenfilter
         /// Returns the accounts of the first path whose number matches the filter from the
         /// character after its last dot to the filter's length, and whose remainder beyond the
         /// filter's length also occurs in an account of the second path. For example, with "12.34"
-        /// the positions 3 and 4 must read "34".
+        /// the positions 3 and 4 must read "34". Account numbers shorter than the filter never match.
         /// </summary>
         public List<IKonto> GetKonten(string suchfilter)
         {
@@ -37,7 +37,7 @@ namespace GarnoLin.Model.Kontenfilter
             return _kontenrahmenFilter
                 .GetKonten(_strukturPfad)
                 .SelectMany(kto => _kontenrahmenFilter.GetKonten(_strukturPfad2), (kto, kto2) => new { kto, kto2 })
-                .Where(d => d.kto.KontoNr.Substring(pos, suchfilter.Length - pos).Equals(suchfilter.Substring(pos)) && d.kto.KontoNr.Substring(suchfilter.Length).Equals(d.kto2.KontoNr.Substring(suchfilter.Length)))
+                .Where(d => d.kto.KontoNr.Length >= suchfilter.Length && d.kto2.KontoNr.Length >= suchfilter.Length && d.kto.KontoNr.Substring(pos, suchfilter.Length - pos).Equals(suchfilter.Substring(pos)) && d.kto.KontoNr.Substring(suchfilter.Length).Equals(d.kto2.KontoNr.Substring(suchfilter.Length)))
                 .Select(c => c.kto)
                 .Distinct()
                 .ToList();

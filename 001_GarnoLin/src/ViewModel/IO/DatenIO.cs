@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using GarnoLin.Base;
 
@@ -87,11 +88,10 @@ namespace GarnoLin.ViewModel.IO
                     while (!sr.EndOfStream)
                     {
                         // Each row starts from the field template in Constants.Leerstelle, so
-                        // short lines are padded to its field count; a line with more fields than
-                        // the template makes CopyTo throw.
+                        // short lines are padded to its field count; fields beyond it are left out.
                         string[] felder = Constants.Leerstelle.Split(Constants.Semikolon);
                         string zeileLesen = sr.ReadLine();
-                        if (zeileLesen != null) zeileLesen.Split(Constants.Semikolon).CopyTo(felder, 0);
+                        if (zeileLesen != null) zeileLesen.Split(Constants.Semikolon).Take(felder.Length).ToArray().CopyTo(felder, 0);
                         struktur.Add(string.Join(Constants.Semikolon.ToString(), felder));
                     }
                     sr.Close();

@@ -87,7 +87,7 @@ namespace GarnoLin.ViewModel.IO
         /// </summary>
         private static IEbeneTreeNode PfadOeffnen(IEbeneTreeNode currentNode, ref List<string> pfad)
         {
-            if (pfad[0] != "")
+            if (pfad.Count > 0 && pfad[0] != "")
             {
                 foreach (var node in currentNode.Children)
                 {
@@ -103,8 +103,8 @@ namespace GarnoLin.ViewModel.IO
 
         private static IEbeneTreeNode PfadAnlegen(IEbeneTreeNode currentNode, IList<string> pfad)
         {
-            // Stops at the first empty cell. Any cells after it are ignored.
-            if (pfad[0] == "")
+            // Stops at the first empty cell or the end of the row. Any cells after it are ignored.
+            if (pfad.Count == 0 || pfad[0] == "")
                 return currentNode;
             // Yellow marks nodes created by the import.
             var neuerKnoten = new EbeneTreeNode(pfad[0]) {BackColor = Color.Yellow};

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using GarnoLin.Base;
 using GarnoLin.Model;
 using GarnoLin.View;
@@ -71,12 +72,12 @@ namespace GarnoLin.ViewModel.IO
                 {
                     // The row has four fields matching the header: manufacturer text, the same
                     // text with the node text replaced by the split account, dealer number, and an
-                    // empty Info. Add throws if the same dealer account number turns up a second
-                    // time.
-                    _vorhandeneKonten.Add(konto.Key.KontoNr,
+                    // empty Info. A dealer account number that turns up again replaces the earlier
+                    // row.
+                    _vorhandeneKonten[konto.Key.KontoNr] =
                         string.Format("{0};{1};{2};", konto.Value[0],
                             konto.Value[0].Replace(Text(currentNode), SplitKonto(currentNode)),
-                            konto.Key.KontoNr));
+                            konto.Key.KontoNr);
                 }
             }
             else
@@ -177,10 +178,10 @@ namespace GarnoLin.ViewModel.IO
             var items = zeile.Split(Constants.SemikolonArray);
             var newKonto = Einstellungen.Kontenrahmen.StringToKonto(items[2]);
             if (newKonto == null) return;
-            // The pattern is the manufacturer number with "^" in front. Characters in items[0] are
-            // passed into the pattern unescaped.
+            // The pattern is the manufacturer number and the separator, taken literally, at the
+            // start of the node text.
             var existingNode =
-                Root.KnotenSuchen("^" + items[0]);
+                Root.KnotenSuchen("^" + Regex.Escape(items[0] + Suchkriterium));
             if (existingNode == null)
             {
                 // If the structure does not allow new manufacturer accounts, a row with an unknown
@@ -212,7 +213,7 @@ namespace GarnoLin.ViewModel.IO
                     ((EbeneTreeNode) Root).Nodes.Add(_neueHerstellerkonten);
                 }
             }
-            var neueskonto = new EbeneTreeNode(herstellerkonto) { NameStk = splitkonto };
+            var neueskonto = new EbeneTreeNode(herstellerkonto) { Split = splitkonto };
             _neueHerstellerkonten.Nodes.Add(neueskonto);
             return neueskonto;
         }
