@@ -221,7 +221,7 @@ namespace GarnoLin
             return config.Dateipfade.StrukturPfad;
         }
 
-        public String getStrukturPfad2()
+        public String getStrukturExportPfad()
         {
             return config.Dateipfade.StrukturExportPfad;
         }
@@ -308,9 +308,9 @@ namespace GarnoLin
             return config.Suchfilter.Select(eintrag => eintrag.Bezeichnung).ToArray();
         }
 
-        public KontoDatenfeld getKontoDatenfeld(int c)
+        public KontoDatenfeld getKontoDatenfeld(int index)
         {
-            return config.KontoDatenfelder[c];
+            return config.KontoDatenfelder[index];
         }
 
         public String getChangeLog()
@@ -345,7 +345,7 @@ namespace GarnoLin
 
         public string getExportCsvDatei(string strukturname)
         {
-            return getStrukturPfad2() + strukturname + ".csv";
+            return getStrukturExportPfad() + strukturname + ".csv";
         }
 
         public string getImportCsvDatei(string strukturname)

@@ -586,8 +586,8 @@ namespace GarnoLin
 
         private void EinstellungenAendern_FormClosed(object sender, FormClosedEventArgs e)
         {
-            EinstellungenAendern diaolgEinstellunge = sender as EinstellungenAendern;
-            diaolgEinstellunge.FormClosed -= this.EinstellungenAendern_FormClosed;
+            EinstellungenAendern dialogEinstellungen = sender as EinstellungenAendern;
+            dialogEinstellungen.FormClosed -= this.EinstellungenAendern_FormClosed;
             this.Show();
             // aktuelle Einstellungen anpassen
             this.EinstellungenLaden();
@@ -689,10 +689,10 @@ namespace GarnoLin
                 this.splitContainer1.Panel1.Enabled = false;
                 // The parallel level is looked up only to show its path as a tooltip.
                 // btnKontenAlleZurVernuepfung_Click moves the accounts there.
-                EbeneTreeNode geraet = EbeneTreeNode.ParalleleEbeneAufrufen(this.aktuellerKnoten);
-                if (geraet != null) { 
+                EbeneTreeNode parallelerKnoten = EbeneTreeNode.ParalleleEbeneAufrufen(this.aktuellerKnoten);
+                if (parallelerKnoten != null) { 
                     this.btnKontenAlleZurVernuepfung.Visible = true;
-                    this.toolTips.SetToolTip(this.btnKontenAlleZurVernuepfung, geraet.Pfad);
+                    this.toolTips.SetToolTip(this.btnKontenAlleZurVernuepfung, parallelerKnoten.Pfad);
                 }
             }
             else {
@@ -820,9 +820,9 @@ namespace GarnoLin
         /// </summary>
         static string PfadUmwandeln(string pfad)
         {
-            int ueberguenge = pfad.Length - 1;
-            while (pfad.Substring(ueberguenge, 1).Equals(";")) ueberguenge--;
-            return pfad.Substring(0, ueberguenge + 1).Replace(';', '\\');
+            int letzteStelle = pfad.Length - 1;
+            while (pfad.Substring(letzteStelle, 1).Equals(";")) letzteStelle--;
+            return pfad.Substring(0, letzteStelle + 1).Replace(';', '\\');
         }
 
         private void zuordnungAufheben_Click(object sender, EventArgs e)

@@ -109,23 +109,23 @@ namespace GarnoLin
         }
 
         /// <summary>
-        /// Eine Liste von <see cref="Konto"/>-Objekten aus dem Kontenpfad {pfad}, deren Kontonummer dem Suchbegriff {suchbegriff} entspricht und zu denen es im Kontenpfad {pfad2} ein Konto mit gleicher Nummernendung gibt.
+        /// Eine Liste von <see cref="Konto"/>-Objekten aus dem Kontenpfad {pfad}, deren Kontonummer dem Suchbegriff {suchbegriff} entspricht und zu denen es im Kontenpfad {vergleichsPfad} ein Konto mit gleicher Nummernendung gibt.
         /// </summary>
         /// <param name="id">Die ID der aktuell ausgewählten Struktur</param>
         /// <param name="pfad">Der aktuell ausgewählte Kontenpfad</param>
-        /// <param name="pfad2">Der Kontenpfad, gegen den die Übereinstimmung von Konten geprüft werden soll</param>
+        /// <param name="vergleichsPfad">Der Kontenpfad, gegen den die Übereinstimmung von Konten geprüft werden soll</param>
         /// <param name="suchbegriff">Das Suchkriterium, nach dem Konten identifiziert werden sollen.</param>
         /// <returns>Die gefilterte Liste von <see cref="Konto"/></returns>
-        public List<Konto> getKontenSpezial(int id, string pfad, string pfad2, string suchbegriff)
+        public List<Konto> getKontenSpezial(int id, string pfad, string vergleichsPfad, string suchbegriff)
         {
             // pos is the index just after the last '.' in the search term, or 0 when it has none.
             var pos = 0;
             if (suchbegriff.Contains('.')) pos = suchbegriff.LastIndexOf('.') + 1;
-            // Pairs every account in pfad with every account in pfad2. For term "1.23", pos is 2:
-            // characters 2–3 of KontoNr must equal "23", and KontoNr from index 4 on must equal
-            // the other account's KontoNr from index 4. Distinct removes an account that matched
-            // several partners. Account numbers shorter than the term never match.
-            return getKonten(id, pfad).SelectMany<Konto, Konto, o<Konto, Konto>>(kto => getKonten(id, pfad2), (kto, kto2) => new o<Konto, Konto>(kto, kto2))
+            // Pairs every account in pfad with every account in vergleichsPfad. For term "1.23",
+            // pos is 2: characters 2–3 of KontoNr must equal "23", and KontoNr from index 4 on must
+            // equal the other account's KontoNr from index 4. Distinct removes an account that
+            // matched several partners. Account numbers shorter than the term never match.
+            return getKonten(id, pfad).SelectMany(kto => getKonten(id, vergleichsPfad), (kto, kto2) => new { kto, kto2 })
                 .Where(c => c.kto.KontoNr.Length >= suchbegriff.Length && c.kto2.KontoNr.Length >= suchbegriff.Length && c.kto.KontoNr.Substring(pos, suchbegriff.Length - pos).Equals(suchbegriff.Substring(pos)) && c.kto.KontoNr.Substring(suchbegriff.Length).Equals(c.kto2.KontoNr.Substring(suchbegriff.Length)))
                 .Select(c => c.kto)
                 .Distinct()

@@ -31,10 +31,10 @@ namespace GarnoLin.Export {
         /// </summary>
         protected override List<string> aktuellenKnotenVerarbeiten(EbeneTreeNode currentNode)
         {
-            List<String> v1 = new List<string>();
+            List<String> zeilen = new List<string>();
             if (Text(currentNode).IndexOf(suchkriterium) > -1)
             {
-                String split = Text(currentNode).Substring(0, Text(currentNode).IndexOf(suchkriterium));
+                String herstellerkonto = Text(currentNode).Substring(0, Text(currentNode).IndexOf(suchkriterium));
                 List<Konto> kList = einstellungen.Kontenrahmen.getKonten(aktuelleStruktur.ID, currentNode.Pfad);
                 if (CaseGesetzt(currentNode))
                 {
@@ -46,17 +46,17 @@ namespace GarnoLin.Export {
                             //für die STK-Datei darf der Kontenrahmen keine Banken enthalten
                             if (!nurStk || konto.STK.Equals("1"))
                             {
-                                v1.Add(split + ";" + SplitKonto(currentNode) + ";" + konto.KontoNr + ";");
+                                zeilen.Add(herstellerkonto + ";" + SplitKonto(currentNode) + ";" + konto.KontoNr + ";");
                             }
                         }
                     }
                     else if(manuelleKonten)
                     {
-                        v1.Add(split + ";;;");
+                        zeilen.Add(herstellerkonto + ";;;");
                     }
                 }
             }
-            return v1;
+            return zeilen;
         }
 
         protected virtual bool CaseGesetzt(EbeneTreeNode currentNode) {

@@ -11,10 +11,10 @@ namespace GarnoLin.Model {
 	public class KontoDatenfeld {
 		[XmlAttribute("id")]
 		public string ID;
-		private string ag;
-		private string ah;
-		private string ai;
-		private int aj;
+		private string _name;
+		private string _beschreibung;
+		private string _default;
+		private int _darstellung;
 
 		[XmlIgnore]
 		public bool AktivJa { get => Aktiv != 0;
@@ -23,10 +23,10 @@ namespace GarnoLin.Model {
 		[XmlIgnore]
 		public bool AktivNein => Aktiv == 0;
 
-		public string Name { get => ag; set => ag = value; }
-		public string Beschreibung { get => ah; set => ah = value; }
-		public string Default { get => ai; set => ai = value; }
-		public int Darstellung { get => aj; set => aj = value;
+		public string Name { get => _name; set => _name = value; }
+		public string Beschreibung { get => _beschreibung; set => _beschreibung = value; }
+		public string Default { get => _default; set => _default = value; }
+		public int Darstellung { get => _darstellung; set => _darstellung = value;
 		}
 		/// <summary>
 		/// Only Darstellung 3 gets a fixed option list, matching DropDownList in ComboBoxStyle.

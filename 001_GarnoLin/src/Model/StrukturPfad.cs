@@ -43,9 +43,9 @@ namespace GarnoLin.Model
             return this._pfad.GetHashCode();
         }
 
-        private static string[] Normalisieren(IEnumerable<string> ebenen2)
+        private static string[] Normalisieren(IEnumerable<string> pfad)
         {
-            var ebenen = ebenen2.ToList();
+            var ebenen = pfad.ToList();
 
             while (ebenen.Count > 10) ebenen.RemoveAt(ebenen.Count - 1);
             while (ebenen.Count < 10) ebenen.Add("");

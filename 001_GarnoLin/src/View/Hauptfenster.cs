@@ -469,14 +469,14 @@ namespace GarnoLin.View
             if (_shiftTasteGedrueckt)
             {
                 var wert = kl.Liste.GetItemChecked(kl.AktuellerIndex);
-                var znm = e.Index > kl.AktuellerIndex ? -1 : 1;
+                var schritt = e.Index > kl.AktuellerIndex ? -1 : 1;
                 // SetItemChecked raises ItemCheck again for each item. This flag makes those
                 // nested calls return after the model and the count, so they do not recurse.
                 _endloseRekursionVermeiden = true;
                 // Shift-click range fill: every item from the clicked index up to, but not
                 // including, the previous index gets the previous item's state. Example: previous
-                // index 2, click on 5, so znm is -1 and items 5, 4 and 3 take item 2's value.
-                for (int i = e.Index; i != kl.AktuellerIndex; i += znm)
+                // index 2, click on 5, so schritt is -1 and items 5, 4 and 3 take item 2's value.
+                for (int i = e.Index; i != kl.AktuellerIndex; i += schritt)
                 {
                     kl.Liste.SetItemChecked(i, wert);
                 }

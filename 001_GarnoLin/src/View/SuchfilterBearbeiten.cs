@@ -137,8 +137,7 @@ namespace GarnoLin.View
         {
             try
             {
-                var sendec = (TextBox)sender;
-                new Regex(sendec.Text);
+                new Regex(((TextBox)sender).Text);
             }
             catch (Exception)
             {

@@ -341,16 +341,16 @@ namespace GarnoLin.ViewModel
         {
             get
             {
-                var main = _config.Strukturdefinitionen.Where(s => s.Aktiv && s.Start).ToList();
+                var startStrukturen = _config.Strukturdefinitionen.Where(s => s.Aktiv && s.Start).ToList();
                 // Prefers the first active start structure, otherwise the first active one. Throws
                 // when no structure is active.
-                return main.Count > 0 ? main.First() : _config.Strukturdefinitionen.Where(s => s.Aktiv).First();
+                return startStrukturen.Count > 0 ? startStrukturen.First() : _config.Strukturdefinitionen.Where(s => s.Aktiv).First();
             }
         }
 
-        public KontoDatenfeld GetKontoDatenfeld(int c)
+        public KontoDatenfeld GetKontoDatenfeld(int index)
         {
-            return _config.KontoDatenfelder[c];
+            return _config.KontoDatenfelder[index];
         }
 
         public string GetChangeLog()

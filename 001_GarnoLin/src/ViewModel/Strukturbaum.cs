@@ -104,17 +104,17 @@ namespace GarnoLin.ViewModel
                 return null;
             }
 
-            bool test = false;
-            var node = EbeneTreeNode.StrukturSucheRekursiv(Wurzelknoten, AktuellerKnoten.Pfad, null, regex, AktuellerKnoten.Pfad.Ebene, ref test);
+            bool weitersuchen = false;
+            var node = EbeneTreeNode.StrukturSucheRekursiv(Wurzelknoten, AktuellerKnoten.Pfad, null, regex, AktuellerKnoten.Pfad.Ebene, ref weitersuchen);
 		    // At the root the search has already covered the whole tree, so the wrap-around
 		    // question is only asked below it.
 		    if (AktuellerKnoten != Wurzelknoten && node == null)
 		    {
-		        var display = MessageBox.Show(Resources.Hauptfenster_MetaSuche_KeinWeitererEintrag, "Suchergebnis", MessageBoxButtons.YesNo);
-		        if (display == DialogResult.Yes)
+		        var antwort = MessageBox.Show(Resources.Hauptfenster_MetaSuche_KeinWeitererEintrag, "Suchergebnis", MessageBoxButtons.YesNo);
+		        if (antwort == DialogResult.Yes)
 		        {
                     node = EbeneTreeNode.StrukturSucheRekursiv(Wurzelknoten, StrukturPfad.Leerstelle, null, regex, 0,
-                                                               ref test);		            
+                                                               ref weitersuchen);		            
                 }
 		    }
             return node;

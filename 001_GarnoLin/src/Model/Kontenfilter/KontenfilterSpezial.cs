@@ -11,13 +11,13 @@ namespace GarnoLin.Model.Kontenfilter
     {
         private readonly Base.IKontenfilter _kontenrahmenFilter;
         private readonly IStrukturPfad _strukturPfad;
-        private readonly IStrukturPfad _strukturPfad2;
+        private readonly IStrukturPfad _vergleichsPfad;
 
-        public KontenfilterSpezial(Base.IKontenfilter kf, Base.IStrukturPfad strukturPfad, IStrukturPfad strukturPfad2)
+        public KontenfilterSpezial(Base.IKontenfilter kf, Base.IStrukturPfad strukturPfad, IStrukturPfad vergleichsPfad)
         {
             _kontenrahmenFilter = kf;
             _strukturPfad = strukturPfad;
-            _strukturPfad2 = strukturPfad2;
+            _vergleichsPfad = vergleichsPfad;
         }
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace GarnoLin.Model.Kontenfilter
             // Distinct removes an account that matched several partners.
             return _kontenrahmenFilter
                 .GetKonten(_strukturPfad)
-                .SelectMany(kto => _kontenrahmenFilter.GetKonten(_strukturPfad2), (kto, kto2) => new { kto, kto2 })
+                .SelectMany(kto => _kontenrahmenFilter.GetKonten(_vergleichsPfad), (kto, kto2) => new { kto, kto2 })
                 .Where(d => d.kto.KontoNr.Length >= suchfilter.Length && d.kto2.KontoNr.Length >= suchfilter.Length && d.kto.KontoNr.Substring(pos, suchfilter.Length - pos).Equals(suchfilter.Substring(pos)) && d.kto.KontoNr.Substring(suchfilter.Length).Equals(d.kto2.KontoNr.Substring(suchfilter.Length)))
                 .Select(c => c.kto)
                 .Distinct()
