@@ -255,14 +255,14 @@ namespace GarnoLin
         }
 
         /// <summary>
-        /// Each structure takes 10 columns after the Constants.KDF account columns, e.g. 3
-        /// structures give Constants.KDF + 30.
+        /// Each structure takes 10 columns after the Constants.Kdf account columns, e.g. 3
+        /// structures give Constants.Kdf + 30.
         /// </summary>
         public int AnzahlSpaltenGesamt
         {
             get
             {
-                return Constants.KDF + AnzahlStrukturen * 10;
+                return Constants.Kdf + AnzahlStrukturen * 10;
             }
         }
 

@@ -27,7 +27,7 @@ namespace GarnoLin
 
         protected override string KopfzeileRegex()
         {
-            return "^([^;]+;){" + Constants.KDF + "}(Ebene[0-9]{1,3};)+";
+            return "^([^;]+;){" + Constants.Kdf + "}(Ebene[0-9]{1,3};)+";
         }
 
         protected override void aktuelleZeileVerarbeiten(string zeile)

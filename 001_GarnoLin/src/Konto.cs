@@ -7,7 +7,7 @@ using System.Xml.Linq;
 namespace GarnoLin
 {
     /// <summary>
-    /// One account: Constants.KDF data fields, then one 10-column path per structure, indexed by
+    /// One account: Constants.Kdf data fields, then one 10-column path per structure, indexed by
     /// structure ID.
     /// </summary>
     public class Konto
@@ -33,27 +33,27 @@ namespace GarnoLin
         public Konto(string csv) : this(csv.Split(';')){}
 
         /// <summary>
-        /// Up to Constants.KDF fields are read and the rest filled with empty strings; each
+        /// Up to Constants.Kdf fields are read and the rest filled with empty strings; each
         /// following block of 10 columns becomes one structure path, and incomplete blocks at the
         /// end are dropped.
         /// </summary>
         public Konto(string[] csv)
         {
-            int countPfade = (csv.Count() - Constants.KDF) / 10;
-            int sizeKMF = (csv.Count() < Constants.KDF) ? csv.Count() : Constants.KDF;
+            int countPfade = (csv.Count() - Constants.Kdf) / 10;
+            int sizeKMF = (csv.Count() < Constants.Kdf) ? csv.Count() : Constants.Kdf;
             //Konto-Daten lesen
             for (int i = 0; i < sizeKMF; i++)
             {
                 KontoKMF.Add(csv[i]);
             }
             //Konto-Daten mit Nullstrings auffüllen
-            for (int i = sizeKMF; i < Constants.KDF; i++) {
+            for (int i = sizeKMF; i < Constants.Kdf; i++) {
                 KontoKMF.Add("");
             }
             //Pfade sind jeweils in 10 Spalten die nachfolgenden Spalten
             for (int i = 0; i < countPfade; i++)
             {
-                Pfad.Add(String.Join(";", csv, Constants.KDF + i*10, 10));
+                Pfad.Add(String.Join(";", csv, Constants.Kdf + i*10, 10));
             }
             // The backup holds the last saved paths, so unsaved edits can be left out when
             // exporting.
@@ -76,7 +76,7 @@ namespace GarnoLin
         public XElement getKontoXml()
         {
             List<Object> stringlist = new List<object>();
-            for (int i = 0; i < Constants.KDF; i++)
+            for (int i = 0; i < Constants.Kdf; i++)
             {
                 stringlist.Add(new XAttribute(Constants.KontoDatenfelder[i], KontoKMF[i]));
             }
@@ -139,7 +139,7 @@ namespace GarnoLin
         {
             // Vergleich der Konto-Datensaetze, gleiche Werte im Zwischenkonto uebertragen 
             // ansonsten Wert mit * kenntlich machen
-            for (int i = 0; i < Constants.KDF; i++)
+            for (int i = 0; i < Constants.Kdf; i++)
             {
                 if (kto[i] != verschEintraege && !kto[i].Equals(KontoKMF[i]))
                 {
@@ -199,7 +199,7 @@ namespace GarnoLin
             List<String> ktonew = kto.KontoKMF;
             // The first two fields are kept, and fields marked "*" in the source are skipped, so
             // mixed values from a multi-selection do not overwrite accounts.
-            for (int i = 2; i < Constants.KDF; i++)
+            for (int i = 2; i < Constants.Kdf; i++)
             {
                 if(ktonew[i] != verschEintraege) KontoKMF[i] = ktonew[i];
             }
