@@ -13,7 +13,7 @@ namespace GarnoLin
   /// </summary>
   public class Auflistungsfenster : Form
   {
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     private RichTextBox rtbText;
 
     public Auflistungsfenster(string kopfzeile, List<IKonto> konten)
@@ -76,7 +76,7 @@ namespace GarnoLin
       this.rtbText.Text = "";
       this.AutoScaleMode = AutoScaleMode.None;
       this.ClientSize = new Size(472, 523);
-      this.Controls.Add((Control) this.rtbText);
+      this.Controls.Add(this.rtbText);
       this.FormBorderStyle = FormBorderStyle.SizableToolWindow;
       this.Margin = new Padding(4, 4, 4, 4);
       this.Name = "Auflistungsfenster";

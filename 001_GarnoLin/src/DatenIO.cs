@@ -36,17 +36,17 @@ namespace GarnoLin
       switch (typ)
       {
         case "AdjazenzCsv":
-          return (DatenIO) new AdjazenzCsv(datei, struktur, rootNode);
+          return new AdjazenzCsv(datei, struktur, rootNode);
         case "KontenrahmenStk":
-          return (DatenIO) new KontenrahmenStk(datei, struktur, rootNode);
+          return new KontenrahmenStk(datei, struktur, rootNode);
         case "StrukturCsv":
-          return (DatenIO) new StrukturCsv(datei, struktur, rootNode);
+          return new StrukturCsv(datei, struktur, rootNode);
         case "UebersetzungCsv":
-          return (DatenIO) new UebersetzungCsv(datei, struktur, rootNode);
+          return new UebersetzungCsv(datei, struktur, rootNode);
         case "UebersetzungStkCsv":
-          return (DatenIO) new UebersetzungStkCsv(datei, struktur, rootNode);
+          return new UebersetzungStkCsv(datei, struktur, rootNode);
         case "HerstellerKontenrahmenCsv":
-          return (DatenIO) new HerstellerKontenrahmenCsv(datei, struktur, rootNode);
+          return new HerstellerKontenrahmenCsv(datei, struktur, rootNode);
         default:
           throw new ArgumentException("Typ " + typ + " existiert nicht.");
       }
@@ -69,36 +69,32 @@ namespace GarnoLin
 
     public void Speichern()
     {
-      List<string> stringList = this.strukturRekursivDurchlaufen(this.root);
-      this.csvSchreiben(((IEnumerable<string>) stringList).ToArray<string>());
+      List<string> zeilen = this.strukturRekursivDurchlaufen(this.root);
+      this.csvSchreiben(zeilen.ToArray());
     }
 
     protected List<string> csvLaden()
     {
-      List<string> stringList = new List<string>();
+      List<string> zeilen = new List<string>();
       if (File.Exists(this.Datei))
       {
         // A missing file yields an empty list, so loading then changes nothing.
-        string[] strArray1 = File.ReadAllLines(this.Datei, Constants.CsvEncoding);
-        int index1 = 0;
-        while (index1 < strArray1.Length)
+        foreach (string zeile in File.ReadAllLines(this.Datei, Constants.CsvEncoding))
         {
-          string str1 = strArray1[index1];
           // Each line is padded to the column count of Constants.Leerstelle so subclasses can
           // index fixed columns; fields beyond that count are left out.
-          string[] strArray2 = Constants.Leerstelle.Split(';');
-          int index2 = 0;
-          foreach (string str2 in str1.Split(';').Take(strArray2.Length))
-            strArray2[index2++] = str2;
-          stringList.Add(string.Join(";", strArray2));
-          ++index1;
+          string[] felder = Constants.Leerstelle.Split(';');
+          int index = 0;
+          foreach (string feld in zeile.Split(';').Take(felder.Length))
+            felder[index++] = feld;
+          zeilen.Add(string.Join(";", felder));
         }
         // Only the first line is checked against the header pattern, and it is dropped only if it
         // matches.
-        if (stringList.Count > 0 && Regex.IsMatch(stringList[0], this.KopfzeileRegex()))
-          stringList.RemoveAt(0);
+        if (zeilen.Count > 0 && Regex.IsMatch(zeilen[0], this.KopfzeileRegex()))
+          zeilen.RemoveAt(0);
       }
-      return stringList;
+      return zeilen;
     }
 
     public void zeilenVerarbeiten(List<string> struktur)
@@ -109,24 +105,24 @@ namespace GarnoLin
 
     protected List<string> strukturRekursivDurchlaufen(EbeneTreeNode currentNode)
     {
-      List<string> stringList = new List<string>();
+      List<string> zeilen = new List<string>();
       // jedenKnotenVerarbeiten runs for every node before its children; aktuellenKnotenVerarbeiten
       // runs only for leaves.
-      stringList.AddRange((IEnumerable<string>) this.jedenKnotenVerarbeiten(currentNode));
+      zeilen.AddRange(this.jedenKnotenVerarbeiten(currentNode));
       if (currentNode.Nodes.Count > 0)
       {
-        foreach (EbeneTreeNode currentNode1 in currentNode.Nodes)
-          stringList.AddRange((IEnumerable<string>) this.strukturRekursivDurchlaufen(currentNode1));
+        foreach (EbeneTreeNode childNode in currentNode.Nodes)
+          zeilen.AddRange(this.strukturRekursivDurchlaufen(childNode));
       }
       else
-        stringList.AddRange((IEnumerable<string>) this.aktuellenKnotenVerarbeiten(currentNode));
-      return stringList;
+        zeilen.AddRange(this.aktuellenKnotenVerarbeiten(currentNode));
+      return zeilen;
     }
 
     protected void csvSchreiben(string[] inhalt)
     {
       // FileMode.Create truncates an existing file.
-      StreamWriter streamWriter = new StreamWriter((Stream) new FileStream(this.Datei, FileMode.Create), Constants.CsvEncoding);
+      StreamWriter streamWriter = new StreamWriter(new FileStream(this.Datei, FileMode.Create), Constants.CsvEncoding);
       // An empty header means no header line is written.
       if (this.Kopfzeile() != "")
         streamWriter.WriteLine(this.Kopfzeile());

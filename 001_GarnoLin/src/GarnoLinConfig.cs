@@ -50,7 +50,7 @@ namespace GarnoLin
       {
         using (StreamReader streamReader = File.OpenText(GarnoLinConfig.Filename()))
         {
-          gcsConfig = (GarnoLinConfig) new XmlSerializer(GarnoLinConfig.CurrentType()).Deserialize((TextReader) streamReader);
+          gcsConfig = (GarnoLinConfig) new XmlSerializer(GarnoLinConfig.CurrentType()).Deserialize(streamReader);
           streamReader.Close();
         }
         // Old files kept everything under an Einstellungen element; it is moved to the top level
@@ -74,7 +74,7 @@ namespace GarnoLin
       gcsConfig.Suchfilter = gcsConfig.Einstellungen.Suchfilter;
       gcsConfig.KontenManuellVerwalten = gcsConfig.Einstellungen.KontenManuellVerwalten;
       // Clearing Einstellungen means Save writes only the new layout.
-      gcsConfig.Einstellungen = (EinstellungenXml) null;
+      gcsConfig.Einstellungen = null;
     }
 
     /// <summary>
@@ -86,7 +86,7 @@ namespace GarnoLin
       return new GarnoLinConfig()
       {
         Strukturdefinitionen = new List<Struktur>() { new Struktur("Struktur_FB", ""), new Struktur("Struktur_TEK", "Tägliche Erfolgskontrolle"), new Struktur("Struktur_GuV", "Gewinn- und Verlustrechnung"), new Struktur("Struktur_Bilanz", "Bilanzkonten"), new Struktur("Struktur_BPI", "Herstellerreporting") },
-        KontoDatenfelder = Enumerable.ToList<KontoDatenfeld>(Enumerable.Select<string, KontoDatenfeld>((IEnumerable<string>) Constants.KontoDatenfelder, (Func<string, KontoDatenfeld>) (feld => new KontoDatenfeld(feld)))),
+        KontoDatenfelder = Constants.KontoDatenfelder.Select(feld => new KontoDatenfeld(feld)).ToList(),
         Suchfilter = new List<Suchfilter>() { new Suchfilter("Alle Konten", "") }
       };
     }
@@ -95,7 +95,7 @@ namespace GarnoLin
     {
       // The path is relative, so it resolves against the working directory; Save fails if the
       // config folder does not exist.
-      return "config\\config.xml";
+      return Constants.ConfigDateiAlt;
     }
 
     protected static System.Type CurrentType()
@@ -108,7 +108,7 @@ namespace GarnoLin
       XmlSerializer xmlSerializer = new XmlSerializer(GarnoLinConfig.CurrentType());
       using (StreamWriter streamWriter = File.CreateText(GarnoLinConfig.Filename()))
       {
-        xmlSerializer.Serialize((TextWriter) streamWriter, (object) this);
+        xmlSerializer.Serialize(streamWriter, this);
         streamWriter.Close();
       }
     }

@@ -39,7 +39,7 @@ namespace GarnoLin
     public List<Konto> getKonten(string pfad)
     {
       // The filter is applied to the account record string, not only to the account number.
-      return Enumerable.ToList<Konto>(Enumerable.Where<Konto>(Enumerable.Cast<Konto>((IEnumerable) this.kontenrahmen.getKonten(this.aktuelleStruktur.ID, pfad)), (Func<Konto, bool>) (kto => this.kontenfilter.IsMatch(kto.getKontoDatensatz()))));
+      return this.kontenrahmen.getKonten(this.aktuelleStruktur.ID, pfad).Cast<Konto>().Where(kto => this.kontenfilter.IsMatch(kto.getKontoDatensatz())).ToList();
     }
 
     public int Count(string pfad)
@@ -57,7 +57,7 @@ namespace GarnoLin
 
     public List<Konto> getKonten()
     {
-      return Enumerable.ToList<Konto>(Enumerable.Where<Konto>(Enumerable.Cast<Konto>((IEnumerable) this.kontenrahmen.getKonten()), (Func<Konto, bool>) (kto => this.kontenfilter.IsMatch(kto.getKontoDatensatz()))));
+      return this.kontenrahmen.getKonten().Cast<Konto>().Where(kto => this.kontenfilter.IsMatch(kto.getKontoDatensatz())).ToList();
     }
   }
 }

@@ -24,7 +24,7 @@ namespace GarnoLin
     /// </summary>
     private int naechsteStrukturId;
     private bool kontenInStruktur;
-    internal Strukturbaum strukturbaum = (Strukturbaum) null;
+    internal Strukturbaum strukturbaum = null;
 
     public int ID
     {
@@ -162,7 +162,7 @@ namespace GarnoLin
     public Struktur()
     {
       this.id = Struktur.Count++;
-      this.Name = "Struktur_" + (object) this.ID;
+      this.Name = "Struktur_" + this.ID;
       this.Beschreibung = "";
       this.Kontenfilter = "";
       this.ExportStk = "";

@@ -20,7 +20,7 @@ namespace GarnoLin
     {
       string str = "";
       for (int index = this.aktuelleStruktur.ID * 10 + 1; index <= (this.aktuelleStruktur.ID + 1) * 10; ++index)
-        str = str + ";Ebene" + (object) index;
+        str = str + ";Ebene" + index;
       return str.Substring(1);
     }
 
@@ -32,10 +32,7 @@ namespace GarnoLin
     protected override void aktuelleZeileVerarbeiten(string zeile)
     {
       // Each field is one level name from the root down; the padded empty fields end the path.
-      List<string> pfad = Enumerable.ToList<string>((IEnumerable<string>) zeile.Split(new char[1]
-      {
-        ';'
-      }));
+      List<string> pfad = zeile.Split(';').ToList();
       // pfadOeffnen consumes the leading levels that already exist; pfadAnlegen creates the rest
       // below the deepest one found.
       EbeneTreeNode startNode = this.pfadOeffnen(this.root, ref pfad);
@@ -74,16 +71,11 @@ namespace GarnoLin
       if (pfad.Count > 0 && pfad[0] != "")
       {
         EbeneTreeNode node = new EbeneTreeNode(pfad[0]);
-        EbeneTreeNode ebeneTreeNode = node;
-        Struktur aktuelleStruktur = this.aktuelleStruktur;
-        int naechsteStrukturId;
         // Hands out the current NaechsteStrukturId and then increments it, so each new node gets a
         // distinct id within its structure.
-        aktuelleStruktur.NaechsteStrukturId = (naechsteStrukturId = aktuelleStruktur.NaechsteStrukturId) + 1;
-        int num = naechsteStrukturId;
-        ebeneTreeNode.StrukturId = num;
+        node.StrukturId = this.aktuelleStruktur.NaechsteStrukturId++;
         node.BackColor = Color.Yellow;
-        currentNode.Nodes.Add((TreeNode) node);
+        currentNode.Nodes.Add(node);
         pfad.RemoveAt(0);
         currentNode = this.pfadAnlegen(node, pfad);
       }
