@@ -212,7 +212,7 @@ namespace GarnoLin
                 einstellungen.Kunde = kunde;
             }
             this.Text = einstellungen.ProgrammKopfzeile;
-            Form auflistung = new Auflistungsfenster("Neue oder unvollständige Konten", einstellungen.NeueKontenInfo);
+            new Auflistungsfenster("Neue oder unvollständige Konten", einstellungen.NeueKontenInfo);
         }
 
         #endregion
@@ -723,7 +723,7 @@ namespace GarnoLin
 
         private void tvwStrukturbaum_DoubleClick(object sender, EventArgs e)
         {
-            Form auflistung = new Auflistungsfenster("Kontenliste " + this.aktuellerKnoten.Text, this.kontenrahmen.getKonten(this.aktuellerKnoten.Pfad));
+            new Auflistungsfenster("Kontenliste " + this.aktuellerKnoten.Text, this.kontenrahmen.getKonten(this.aktuellerKnoten.Pfad));
         }
 
         private void txtMetaSuche_KeyDown(object sender, KeyEventArgs e)
@@ -1143,7 +1143,7 @@ namespace GarnoLin
 
         private void menuItemChangeLog_Click(object sender, EventArgs e)
         {
-            Form changeLogAnzeige = new Auflistungsfenster("Änderungen", einstellungen.getChangeLog());
+            new Auflistungsfenster("Änderungen", einstellungen.getChangeLog());
         }
 
         private void menuItemKontenfilter_Click(object sender, EventArgs e)

@@ -352,7 +352,6 @@ namespace GarnoLin.Model
             // is none.
             EbeneTreeNode linkNode = (EbeneTreeNode)(currentNode.Parent.Nodes.Cast<TreeNode>().Where(node => node.Text.Equals(currentNode.Link)).First());
 
-            EbeneTreeNode returnValue = null;
             string[] pfad = originalKnoten.Pfad.ToString().Split(';');
             string filter = currentNode.LinkOption;
 
@@ -377,8 +376,7 @@ namespace GarnoLin.Model
                     linkNode = (EbeneTreeNode)childList.First();
             }
 
-            returnValue = linkNode;
-            return returnValue;
+            return linkNode;
         }
 
         /// <summary>

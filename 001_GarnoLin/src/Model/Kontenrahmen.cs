@@ -27,7 +27,7 @@ namespace GarnoLin.Model
 
         public List<string> AlleKontenpfade(int id)
         {
-             return _konten.Select<IKonto, string>(kto => kto.GetStrukturPfad(id).ToString()).Distinct().ToList();
+             return _konten.Select(kto => kto.GetStrukturPfad(id).ToString()).Distinct().ToList();
         }
 
         public void KontenpfadUmbenennen(int id, string pfadAlt, string pfadNeu)
@@ -80,11 +80,11 @@ namespace GarnoLin.Model
         {
             // Accounts sorted out earlier that the filter still shows are moved back to the empty
             // path first, then every account outside the filter is sorted out.
-            kf.KontenVerschieben(kf.GetKonten(StrukturPfad.Aussortiert), Model.StrukturPfad.Leerstelle);
+            kf.KontenVerschieben(kf.GetKonten(StrukturPfad.Aussortiert), StrukturPfad.Leerstelle);
             var kontenAuswahl = kf.GetKonten();
             foreach (var kto in _konten.Where(kto => !kontenAuswahl.Contains(kto)))
             {
-                kto.SetPfad(id, Model.StrukturPfad.Aussortiert);
+                kto.SetPfad(id, StrukturPfad.Aussortiert);
             }
         }
 

@@ -18,9 +18,9 @@ namespace GarnoLin.Model
         /// <summary>
         /// Built once when the type is initialised.
         /// </summary>
-        public static readonly StrukturPfad Leerstelle = GarnoLin.ViewModel.StrukturPfadBuilder.Build(Constants.Leerstelle);
-        public static readonly StrukturPfad NichtZugeordnet = GarnoLin.ViewModel.StrukturPfadBuilder.Build("keine Zuordnung" + Constants.Leerstelle);
-        public static readonly StrukturPfad Aussortiert = GarnoLin.ViewModel.StrukturPfadBuilder.Build(Constants.Aussortiert);
+        public static readonly StrukturPfad Leerstelle = StrukturPfadBuilder.Build(Constants.Leerstelle);
+        public static readonly StrukturPfad NichtZugeordnet = StrukturPfadBuilder.Build("keine Zuordnung" + Constants.Leerstelle);
+        public static readonly StrukturPfad Aussortiert = StrukturPfadBuilder.Build(Constants.Aussortiert);
 
         private readonly string[] _pfad;
 

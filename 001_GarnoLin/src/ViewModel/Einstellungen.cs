@@ -7,7 +7,6 @@ using System.Xml.Linq;
 using GarnoLin.Base;
 using GarnoLin.Model;
 using Ionic.Zip;
-using Math = System.Math;
 
 // ReSharper disable once CheckNamespace
 namespace GarnoLin.ViewModel
@@ -172,8 +171,7 @@ namespace GarnoLin.ViewModel
 
         private void KontenrahmenLaden()
         {
-            var kontenrahmenIo = new IO.KontenrahmenIO(GetKontenrahmenDatei(), AnzahlSpaltenGesamt);
-            Kontenrahmen = kontenrahmenIo.Kontenrahmen;
+            Kontenrahmen = new IO.KontenrahmenIO(GetKontenrahmenDatei(), AnzahlSpaltenGesamt).Kontenrahmen;
         }
 
         /// <summary>
@@ -181,8 +179,7 @@ namespace GarnoLin.ViewModel
         /// </summary>
         private void KontenrahmenSpeichern(int[] strukturen)
         {
-            var kontenrahmenIo = new IO.KontenrahmenIO(GetKontenrahmenDatei(), AnzahlSpaltenGesamt);
-            kontenrahmenIo.KontenrahmenSpeichern(Kontenrahmen.GetKontenrahmenExport(strukturen));
+            new IO.KontenrahmenIO(GetKontenrahmenDatei(), AnzahlSpaltenGesamt).KontenrahmenSpeichern(Kontenrahmen.GetKontenrahmenExport(strukturen));
             Kontenrahmen.SetStrukturenGespeichert(strukturen);
         }
 
@@ -310,8 +307,7 @@ namespace GarnoLin.ViewModel
                 KontenrahmenSpeichern(gespeicherteStrukturen);
             }
 
-            var io = new IO.GarnoLinConfigIO(Constants.ConfigDatei);
-            io.Speichern(_config);
+            new IO.GarnoLinConfigIO(Constants.ConfigDatei).Speichern(_config);
         }
 
         public string GetMetafilter(int index)
@@ -417,7 +413,7 @@ namespace GarnoLin.ViewModel
 
         internal List<IStruktur> GetStrukturdefinitionen()
         {
-            return _config.Strukturdefinitionen.Cast<IStruktur>().Select(struktur => struktur).ToList();
+            return _config.Strukturdefinitionen.Cast<IStruktur>().ToList();
         }
 
         internal void StrukturSpeichern(Model.Struktur struktur)

@@ -21,8 +21,7 @@ namespace GarnoLin.ViewModel
         {
             if (!_archiv.ContainsKey(struktur))
             {
-                IO.StrukturbaumIO strukturIO = new IO.StrukturbaumIO(struktur);
-                _archiv.Add(struktur, strukturIO);
+                _archiv.Add(struktur, new IO.StrukturbaumIO(struktur));
             }
 
             return _archiv[struktur].Wurzelknoten;

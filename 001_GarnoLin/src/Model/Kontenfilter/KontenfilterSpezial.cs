@@ -9,11 +9,11 @@ namespace GarnoLin.Model.Kontenfilter
 {
     internal class KontenfilterSpezial
     {
-        private readonly Base.IKontenfilter _kontenrahmenFilter;
+        private readonly IKontenfilter _kontenrahmenFilter;
         private readonly IStrukturPfad _strukturPfad;
         private readonly IStrukturPfad _vergleichsPfad;
 
-        public KontenfilterSpezial(Base.IKontenfilter kf, Base.IStrukturPfad strukturPfad, IStrukturPfad vergleichsPfad)
+        public KontenfilterSpezial(IKontenfilter kf, IStrukturPfad strukturPfad, IStrukturPfad vergleichsPfad)
         {
             _kontenrahmenFilter = kf;
             _strukturPfad = strukturPfad;

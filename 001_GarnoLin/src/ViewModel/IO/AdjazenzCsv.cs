@@ -36,7 +36,7 @@ namespace GarnoLin.ViewModel.IO
         /// </summary>
         protected override void JedenKnotenVerarbeiten(IEbeneTreeNode currentNode)
         {
-            var parent = currentNode.Parent != null ? ((EbeneTreeNode)(currentNode.Parent)).Pfad.ToString() : "";
+            var parent = currentNode.Parent != null ? currentNode.Parent.Pfad.ToString() : "";
             var zeile = string.Format("{0};{1};{2};{3}", currentNode.Pfad, currentNode.Text, currentNode.Filter, parent);
 
             _export.Add(zeile);

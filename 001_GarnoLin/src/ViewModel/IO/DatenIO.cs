@@ -61,8 +61,7 @@ namespace GarnoLin.ViewModel.IO
 
 		public void Laden()
 		{
-            var struktur = CsvLesen();
-			ZeilenVerarbeiten(struktur);
+			ZeilenVerarbeiten(CsvLesen());
 		}
 
 		public void Speichern()

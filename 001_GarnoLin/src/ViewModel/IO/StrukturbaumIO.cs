@@ -20,8 +20,7 @@ namespace GarnoLin.ViewModel.IO
 			// The tree is read from the structure's XML file once; later saves and exports work on
 			// this same root.
 			_kontenrahmenFilter = _einstellungen.GetKontenrahmen(_aktuelleStruktur.ID);
-			var treeviewXml = new TreeviewXml(Datei, _aktuelleStruktur);
-			_root = treeviewXml.Laden();
+			_root = new TreeviewXml(Datei, _aktuelleStruktur).Laden();
 		}
 
 		/// <summary>
@@ -40,8 +39,7 @@ namespace GarnoLin.ViewModel.IO
 
         private void NeuEinlesenStrukturCsv(string datei)
         {
-            var di = DatenIO.CreateInstance("StrukturCsv", datei, _aktuelleStruktur, _root);
-            di.Laden();
+            DatenIO.CreateInstance("StrukturCsv", datei, _aktuelleStruktur, _root).Laden();
         }
 
 	    private void NeuEinlesenKontenrahmen()
@@ -52,8 +50,7 @@ namespace GarnoLin.ViewModel.IO
 
             // The empty file name is never opened here, because only ZeilenVerarbeiten is called
             // and not Laden.
-            var dI = DatenIO.CreateInstance("StrukturCsv", string.Empty, _aktuelleStruktur, _root);
-	        dI.ZeilenVerarbeiten(pfade);
+            DatenIO.CreateInstance("StrukturCsv", string.Empty, _aktuelleStruktur, _root).ZeilenVerarbeiten(pfade);
 	    }
 
         private static void NeuEinlesenAdjazenzCsv(string datei)
@@ -72,20 +69,17 @@ namespace GarnoLin.ViewModel.IO
 
         private void DateiSpeichern(string typ, string datei)
         {            
-			var sio = DatenIO.CreateInstance(typ, datei, _aktuelleStruktur, _root);
-			sio.Speichern();
+			DatenIO.CreateInstance(typ, datei, _aktuelleStruktur, _root).Speichern();
         }
 
         private void StrukturXmlSpeichern()
         {
-            var struktur = new TreeviewXml(Datei, _aktuelleStruktur);
-            struktur.Speichern(_root);
+            new TreeviewXml(Datei, _aktuelleStruktur).Speichern(_root);
         }
 
 		public void KontenUmhaengen()
 		{
-			var doc = KontenUmhaengenRecursive(_root, 0, -1);
-			doc.Save(Datei);
+			KontenUmhaengenRecursive(_root, 0, -1).Save(Datei);
 		}
 
 		/// <summary>
@@ -168,8 +162,7 @@ namespace GarnoLin.ViewModel.IO
 
         private void NeuEinlesenUebersetzungCsv(string dateiname)
         {
-            var di = DatenIO.CreateInstance("UebersetzungCsv", dateiname, _aktuelleStruktur, _root);
-            di.Laden();
+            DatenIO.CreateInstance("UebersetzungCsv", dateiname, _aktuelleStruktur, _root).Laden();
         }
 	}
 }

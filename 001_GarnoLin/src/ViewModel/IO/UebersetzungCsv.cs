@@ -205,7 +205,7 @@ namespace GarnoLin.ViewModel.IO
             {
                 // An existing container is searched for first, so repeated imports do not add a
                 // second one.
-                _neueHerstellerkonten = (EbeneTreeNode) ((EbeneTreeNode) Root).KnotenSuchen(
+                _neueHerstellerkonten = (EbeneTreeNode) Root.KnotenSuchen(
                     "Neue Herstellerkonten");
                 if (_neueHerstellerkonten == null)
                 {
