@@ -262,7 +262,7 @@ namespace GarnoLin
         {
             get
             {
-                return Constants.Kdf + AnzahlStrukturen * 10;
+                return Constants.Kdf + AnzahlStrukturen * Constants.AnzahlSpaltenProStruktur;
             }
         }
 

@@ -18,7 +18,7 @@ namespace GarnoLin
             StringBuilder sb = new StringBuilder(string.Join(";", Constants.KontoDatenfelder.ToArray()));
             // Ten level columns per structure: with 3 structures the header ends in Ebene1 to
             // Ebene30.
-            for (int i = 1; i <= einstellungen.AnzahlStrukturen * 10; i++)
+            for (int i = 1; i <= einstellungen.AnzahlStrukturen * Constants.AnzahlSpaltenProStruktur; i++)
             {
                 sb.Append(";Ebene" + i);
             }

@@ -39,7 +39,7 @@ namespace GarnoLin
         /// </summary>
         public Konto(string[] csv)
         {
-            int countPfade = (csv.Count() - Constants.Kdf) / 10;
+            int countPfade = (csv.Count() - Constants.Kdf) / Constants.AnzahlSpaltenProStruktur;
             int sizeKMF = (csv.Count() < Constants.Kdf) ? csv.Count() : Constants.Kdf;
             //Konto-Daten lesen
             for (int i = 0; i < sizeKMF; i++)
@@ -53,7 +53,7 @@ namespace GarnoLin
             //Pfade sind jeweils in 10 Spalten die nachfolgenden Spalten
             for (int i = 0; i < countPfade; i++)
             {
-                Pfad.Add(String.Join(";", csv, Constants.Kdf + i*10, 10));
+                Pfad.Add(String.Join(";", csv, Constants.Kdf + i*Constants.AnzahlSpaltenProStruktur, Constants.AnzahlSpaltenProStruktur));
             }
             // The backup holds the last saved paths, so unsaved edits can be left out when
             // exporting.
@@ -188,8 +188,8 @@ namespace GarnoLin
         private static String pfadNormalisieren(String pfad)
         {
             List<String> arrayPfad = pfad.Split(';').ToList();
-            while (arrayPfad.Count > 10) arrayPfad.RemoveAt(arrayPfad.Count - 1);
-            while (arrayPfad.Count < 10) arrayPfad.Add("");
+            while (arrayPfad.Count > Constants.AnzahlSpaltenProStruktur) arrayPfad.RemoveAt(arrayPfad.Count - 1);
+            while (arrayPfad.Count < Constants.AnzahlSpaltenProStruktur) arrayPfad.Add("");
             pfad = String.Join(";", arrayPfad.ToArray());
             return pfad;
         }

@@ -19,7 +19,7 @@ namespace GarnoLin
     protected override string Kopfzeile()
     {
       string str = "";
-      for (int index = this.aktuelleStruktur.ID * 10 + 1; index <= (this.aktuelleStruktur.ID + 1) * 10; ++index)
+      for (int index = this.aktuelleStruktur.ID * Constants.AnzahlSpaltenProStruktur + 1; index <= (this.aktuelleStruktur.ID + 1) * Constants.AnzahlSpaltenProStruktur; ++index)
         str = str + ";Ebene" + index;
       return str.Substring(1);
     }

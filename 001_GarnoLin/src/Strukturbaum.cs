@@ -134,7 +134,7 @@ namespace GarnoLin
                                                 );
                     }
                 }
-                else if (level < 10)
+                else if (level < Constants.AnzahlSpaltenProStruktur)
                 {
                     // A leaf without accounts is padded with single-child elements down to level
                     // 10; only the element at the node's own depth carries its text.
@@ -143,7 +143,7 @@ namespace GarnoLin
                     subnodes = new object[] { KontenUmhaengenRecursive(currentTreeNode, level + 1, entry) };
                 }
             }
-            else if (level < 10)
+            else if (level < Constants.AnzahlSpaltenProStruktur)
             {
                 if (currentTreeNode.Level == level)
                     text = currentTreeNode.Text;

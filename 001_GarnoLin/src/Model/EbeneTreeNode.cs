@@ -286,7 +286,7 @@ namespace GarnoLin.Model
                 TreeNode node = this;
                 // Ten steps cap the depth, so deeper ancestors are dropped from the start of the
                 // path.
-                for (int i = 0; i < 10; i++)
+                for (int i = 0; i < StrukturPfad.Ebenen; i++)
                 {
                     if (node.Parent != null)
                     {
@@ -315,7 +315,7 @@ namespace GarnoLin.Model
             {
                 string pfad = "";
                 EbeneTreeNode tnCurrent = this;
-                for (int i = 0; i < 10; i++)
+                for (int i = 0; i < StrukturPfad.Ebenen; i++)
                 {
                     if (tnCurrent.Parent != null)
                     {

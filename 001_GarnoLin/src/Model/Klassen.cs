@@ -110,7 +110,7 @@ namespace GarnoLin.Model
 		/// Relative folder list including fixed config and log folders; every entry ends in a
 		/// backslash with the defaults.
 		/// </summary>
-		public string[] AllePfade { get { return new string[] { "config\\", "logs\\", KontenrahmenPfad, StrukturPfad, XmlPfad, XmlExportPfad, ExportPfad }; } }
+		public string[] AllePfade { get { return new string[] { Constants.ConfigPfad, Constants.LogPfad, KontenrahmenPfad, StrukturPfad, XmlPfad, XmlExportPfad, ExportPfad }; } }
 
 		public DateipfadeXml()
 		{

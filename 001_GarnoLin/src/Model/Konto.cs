@@ -25,7 +25,7 @@ namespace GarnoLin.Model
 		/// "Kontorahmen ist nicht vorhanden oder leer." the default gives "00000 - Kontorahmen ist
 		/// nicht vorhanden oder leer.".
 		/// </summary>
-		private static string _kontoFormat = "{0} - {1}";
+		private static string _kontoFormat = ModelConst.KontoDarstellung;
 		internal static string KontoFormat
 		{ set { _kontoFormat = value; } }
 

@@ -34,10 +34,10 @@ namespace GarnoLin.Model
             KontoKmf.AddRange(csv.Take(Constants.Kdf));
             while (KontoKmf.Count < Constants.Kdf) KontoKmf.Add("");
 
-            for (var i = 0; i < AnzahlStrukturen || Constants.Kdf + i * 10 + 10 <= csv.Length; i++)
+            for (var i = 0; i < AnzahlStrukturen || Constants.Kdf + i * Constants.AnzahlSpaltenProStruktur + Constants.AnzahlSpaltenProStruktur <= csv.Length; i++)
             {
-                _pfad.Add(Constants.Kdf + i * 10 + 10 <= csv.Length
-                              ? StrukturPfadBuilder.Build(string.Join(";", csv, Constants.Kdf + i * 10, 10))
+                _pfad.Add(Constants.Kdf + i * Constants.AnzahlSpaltenProStruktur + Constants.AnzahlSpaltenProStruktur <= csv.Length
+                              ? StrukturPfadBuilder.Build(string.Join(";", csv, Constants.Kdf + i * Constants.AnzahlSpaltenProStruktur, Constants.AnzahlSpaltenProStruktur))
                               : StrukturPfad.Leerstelle);
             }
             // The backup holds the last saved paths, so unsaved edits can be left out when

@@ -16,7 +16,7 @@ namespace GarnoLin.Model
         /// </summary>
         private static int _count;
 
-        private string _kontoFormat = "{0} - {1}";
+        private string _kontoFormat = ModelConst.KontoDarstellung;
         /// <summary>
         /// Placeholder {10} requires at least eleven format arguments at the call site, otherwise
         /// string.Format throws.

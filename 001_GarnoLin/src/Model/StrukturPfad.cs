@@ -47,8 +47,8 @@ namespace GarnoLin.Model
         {
             var ebenen = pfad.ToList();
 
-            while (ebenen.Count > 10) ebenen.RemoveAt(ebenen.Count - 1);
-            while (ebenen.Count < 10) ebenen.Add("");
+            while (ebenen.Count > Ebenen) ebenen.RemoveAt(ebenen.Count - 1);
+            while (ebenen.Count < Ebenen) ebenen.Add("");
 
             return ebenen.ToArray();
         }

@@ -109,7 +109,7 @@ namespace GarnoLin.View
 
         private void EinstellungenLaden()
         {
-            BeschriftungenAnpassen("Konten");
+            BeschriftungenAnpassen(Constants.KontenText);
             StrukturauswahlLaden();
             _kontoDatenfelderGrp.FelderLaden(toolTips);
             KontenfilterLaden();
@@ -248,7 +248,7 @@ namespace GarnoLin.View
 
         private void TvwStrukturbaumDoubleClick(object sender, EventArgs e)
         {
-            new Auflistungsfenster(string.Format("{0}liste {1}", "Konten", _strukturbaum.AktuellerKnoten.Text),
+            new Auflistungsfenster(string.Format("{0}liste {1}", Constants.KontenText, _strukturbaum.AktuellerKnoten.Text),
                                    _strukturbaum.Kontenrahmen.GetKonten(_strukturbaum.AktuellerKnoten.Pfad));
         }
 
@@ -274,7 +274,7 @@ namespace GarnoLin.View
             // Accounts may be assigned only to leaf levels.
             if (_strukturbaum.AktuellerKnoten.Children.Count > 0)
             {
-                MessageBox.Show(string.Format("{0} dürfen nur in der untersten Ebene zugeordnet werden!", "Konten"));
+                MessageBox.Show(string.Format("{0} dürfen nur in der untersten Ebene zugeordnet werden!", Constants.KontenText));
                 return;
             }
             _strukturbaum.KontenVerschieben(_rechteKontenliste, _linkeKontenliste,
@@ -876,7 +876,7 @@ namespace GarnoLin.View
             {
                 ((ToolStripMenuItem)kontenfilterToolStripMenuItem.DropDownItems[i]).Checked = false;
             }
-            kontenfilterToolStripMenuItem.Text = string.Format("{0}filter: {1}", "Konten", tsi.Text);
+            kontenfilterToolStripMenuItem.Text = string.Format("{0}filter: {1}", Constants.KontenText, tsi.Text);
             tsi.Checked = true;
             // The first two drop-down entries are "new filter" and the separator, so filter
             // numbers start at 0 from item index 2. Example: item index 4 gives filter 2.

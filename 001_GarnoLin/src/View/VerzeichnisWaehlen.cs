@@ -66,7 +66,7 @@ namespace GarnoLin.View
                 // The path is cut just before "config\garnolin.xml", so the installation folder
                 // keeps its trailing backslash. A cancelled dialog or any other file yields an
                 // empty string, which the directory check in BtnEintragNeuClick rejects.
-                var index = ofd.FileName.IndexOf(@"config\garnolin.xml");
+                var index = ofd.FileName.IndexOf(Constants.ConfigDatei);
                 if (index < 0)
                     return "";
 

@@ -329,7 +329,7 @@ namespace GarnoLin.ViewModel
         {
             get
             {
-                return string.Format("[{1}] GarnoLin {0}", System.Reflection.Assembly.GetExecutingAssembly().GetName().Version, Kunde);
+                return string.Format(ModelConst.ProgrammKopfzeile, System.Reflection.Assembly.GetExecutingAssembly().GetName().Version, Kunde);
             }
         }
 
@@ -440,18 +440,18 @@ namespace GarnoLin.ViewModel
                 string[] datenfelder = konto.GetKontoDatensatz().Split(';');
                 // Field 10 is the first column after the ten account fields; it receives the
                 // manufacturer number for the number format.
-                datenfelder[10] = kontonummer;
+                datenfelder[Constants.Kdf] = kontonummer;
                 string herstellerkonto = string.Format(struktur.HerstellerkontoFormat, datenfelder);
 
                 // Neue Bezeichnung erstellen
-                var kontoFormat = new object[11];
+                var kontoFormat = new object[Constants.Kdf + 1];
                 // The name format gets the ten field values as {0} to {9} and the given name as
                 // {10}.
-                for (int i = 0; i < 10; i++)
+                for (int i = 0; i < Constants.Kdf; i++)
                 {
                     kontoFormat[i] = konto.GetValue(i);
                 }
-                kontoFormat[10] = bezeichnung;
+                kontoFormat[Constants.Kdf] = bezeichnung;
                 string herstellerBezeichnung = string.Format(struktur.HerstellerBezeichnungFormat, kontoFormat);
 
                 herstellerkonten.Add(konto, new [] {herstellerkonto, herstellerBezeichnung});

@@ -30,8 +30,8 @@ namespace GarnoLin.ViewModel.IO
             var result = "";
             // Structure n owns levels n*10+1 to (n+1)*10. For example, ID 2 gives Ebene21 through
             // Ebene30.
-            for (int ebene = AktuelleStruktur.ID * 10 + 1;
-                ebene <= (AktuelleStruktur.ID + 1) * 10;
+            for (int ebene = AktuelleStruktur.ID * StrukturPfad.Ebenen + 1;
+                ebene <= (AktuelleStruktur.ID + 1) * StrukturPfad.Ebenen;
                 ebene++)
             {
                 result += ";Ebene" + ebene;

@@ -116,7 +116,7 @@ namespace GarnoLin.ViewModel.IO
 						children[k] = new XElement("Ebene" + (level + 1), new XAttribute("Name", konto), KontenUmhaengenRecursive(currentTreeNode, level + 2, k));
 					}
 				}
-				else if (level < 10)
+				else if (level < StrukturPfad.Ebenen)
 				{
 					// The name is written only on the element whose level matches the tree node;
 					// padding elements stay unnamed.
@@ -125,7 +125,7 @@ namespace GarnoLin.ViewModel.IO
 					children[0] = KontenUmhaengenRecursive(currentTreeNode, level + 1, entry);
 				}
 			}
-			else if (level < 10)
+			else if (level < StrukturPfad.Ebenen)
 			{
 				if (currentTreeNode.Level == level) nameStartEbene = currentTreeNode.Text;
 				children = new object[1];
