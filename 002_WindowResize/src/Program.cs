@@ -5,7 +5,7 @@ using System.Diagnostics;
 
 namespace WindowResize
 {
-      class Program
+    class Program
     {
         [DllImport("user32.dll")]
         private static extern bool SetWindowPos(IntPtr hWnd, IntPtr hWndInsertAfter,
@@ -28,8 +28,7 @@ namespace WindowResize
 
         static Process Run(string p)
         {
-            ProcessStartInfo inf;
-            inf = new ProcessStartInfo(p, @"/nologo");
+            ProcessStartInfo inf = new ProcessStartInfo(p, @"/nologo");
             inf.WindowStyle = ProcessWindowStyle.Minimized;
             return Process.Start(inf);
         }

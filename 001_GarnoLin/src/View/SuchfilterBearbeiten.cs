@@ -178,11 +178,11 @@ namespace GarnoLin.View
                 switch (_cmbAusrichtung[i].SelectedIndex)
                 {
                     case BeginntMit:
-                        newregex = newregex + t + "[^;]*;";
+                        newregex = newregex + t + AllesAusserSemikolon + ";";
                         break;
 
                     case Enthaelt:
-                        newregex = newregex + AllesAusserSemikolon + t + "[^;]*;";
+                        newregex = newregex + AllesAusserSemikolon + t + AllesAusserSemikolon + ";";
                         break;
 
                     case EndetMit:
@@ -200,7 +200,7 @@ namespace GarnoLin.View
             {
                 // The whole pattern is compiled before anything is stored; if it fails, the name
                 // and pattern stay unchanged and the dialog stays open.
-                var regex = new Regex(newregex);
+                new Regex(newregex);
                 _suchfilter.Bezeichnung = textBox1.Text;
                 _suchfilter.Regex = newregex;
                 _einstellungen.SuchfilterSpeichern(_suchfilter);

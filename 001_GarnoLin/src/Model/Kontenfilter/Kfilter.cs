@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using static GarnoLin.Model.Kontenrahmen;
 
 namespace GarnoLin.Model.Kontenfilter {
 	abstract class Kfilter : IKontenfilter {
