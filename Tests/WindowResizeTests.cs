@@ -7,11 +7,11 @@ namespace Tests
 {
     public class WindowResizeTests
     {
-        // resize.exe and the user32 stand-in libuser32.so lie in the build folder of 002_WindowResize.
+        // resize.exe and the user32 stand-in libuser32.so lie in the build folder of WindowResize.
         private static string Resize(params string[] args)
         {
             var bin = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'));
-            var exe = Path.Combine(bin.Parent.Parent.Parent.Parent.FullName, "002_WindowResize", "bin", bin.Parent.Name, bin.Name, "resize.exe");
+            var exe = Path.Combine(bin.Parent.Parent.Parent.Parent.FullName, "WindowResize", "bin", bin.Parent.Name, bin.Name, "resize.exe");
             var info = new ProcessStartInfo("mono", "\"" + exe + "\" " + string.Join(" ", args))
                        {UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true};
             using (var p = Process.Start(info))

@@ -1,5 +1,5 @@
 /*
- * Stand-in for the two functions of Windows' user32.dll that 002_WindowResize calls.
+ * Stand-in for the two functions of Windows' user32.dll that WindowResize calls.
  * Linux has no user32.dll and no window handles of Windows; Mono loads this library through the
  * dllmap in resize.exe.config. Each call writes one line with its arguments to standard error and
  * returns success. Nothing else.
