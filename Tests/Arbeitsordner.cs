@@ -53,8 +53,8 @@ namespace Tests
         /// </summary>
         public void Kontenrahmen(int strukturen, params string[] konten)
         {
-            var breite = Constants.Kdf + strukturen * 10;
-            var kopf = Constants.KontoDatenfelder.Concat(Enumerable.Range(1, strukturen * 10).Select(i => "Ebene" + i));
+            var breite = Constants.Kdf + strukturen * Constants.AnzahlSpaltenProStruktur;
+            var kopf = Constants.KontoDatenfelder.Concat(Enumerable.Range(1, strukturen * Constants.AnzahlSpaltenProStruktur).Select(i => "Ebene" + i));
             var zeilen = new[] {string.Join(";", kopf)}.Concat(konten.Select(k => k + new string(';', breite - 1 - k.Count(c => c == ';'))));
             Directory.CreateDirectory(@"Kontenrahmen\");
             File.WriteAllLines(@"Kontenrahmen\Kontenrahmen.csv", zeilen, Constants.CsvEncoding);

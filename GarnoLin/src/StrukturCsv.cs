@@ -18,10 +18,10 @@ namespace GarnoLin
     /// </summary>
     protected override string Kopfzeile()
     {
-      string str = "";
+      string kopfzeile = "";
       for (int index = this.aktuelleStruktur.ID * Constants.AnzahlSpaltenProStruktur + 1; index <= (this.aktuelleStruktur.ID + 1) * Constants.AnzahlSpaltenProStruktur; ++index)
-        str = str + ";Ebene" + index;
-      return str.Substring(1);
+        kopfzeile = kopfzeile + ";Ebene" + index;
+      return kopfzeile.Substring(1);
     }
 
     protected override string KopfzeileRegex()
