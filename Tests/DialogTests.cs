@@ -252,16 +252,23 @@ namespace Tests
             using (var ordner = new Arbeitsordner())
             {
                 var fenster = Fenster(ordner);
-                Speichern(fenster);
                 File.WriteAllText(@"Xml\Struktur_TEK.xml", "<Ebene Name=\"Struktur_TEK\" />");
                 Menue(fenster, "bearbeitenToolStripMenuItem");
                 var bearbeiten = Offen<StrukturBearbeiten>();
                 Feld<TextBox>(bearbeiten, "txtStrukturName").Text = "Struktur_TEK";
-                // A name whose file exists already is refused, and the dialog stays open.
-                var meldungen = Arbeitsordner.MeldungenSchliessen(() => Feld<Button>(bearbeiten, "btnStrukturSpeichern").PerformClick());
-                Assert.Contains(meldungen, m => m.Contains("Struktur_TEK"));
-                Assert.True(bearbeiten.Visible);
-                Assert.Equal("Struktur_FB", Einstellungen.CreateOrGetInstance().GetStrukturById(0).Name);
+                // A name whose file exists already is refused, and the dialog stays open: first
+                // while Struktur_FB has no file yet, so saving leaves the other file as it is,
+                // then once it has one.
+                foreach (var gespeichert in new[] {false, true})
+                {
+                    Assert.Equal(gespeichert, File.Exists(@"Xml\Struktur_FB.xml"));
+                    var meldungen = Arbeitsordner.MeldungenSchliessen(() => Feld<Button>(bearbeiten, "btnStrukturSpeichern").PerformClick());
+                    Assert.Contains(meldungen, m => m.Contains("Struktur_TEK"));
+                    Assert.True(bearbeiten.Visible);
+                    Assert.Equal("Struktur_FB", Einstellungen.CreateOrGetInstance().GetStrukturById(0).Name);
+                    Speichern(fenster);
+                    Assert.Equal("<Ebene Name=\"Struktur_TEK\" />", File.ReadAllText(@"Xml\Struktur_TEK.xml"));
+                }
 
                 Feld<TextBox>(bearbeiten, "txtStrukturName").Text = "Struktur_FB2";
                 Feld<Button>(bearbeiten, "btnStrukturSpeichern").PerformClick();

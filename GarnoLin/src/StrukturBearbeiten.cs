@@ -470,6 +470,8 @@ namespace GarnoLin
                 {
                     if (System.IO.File.Exists(einstellungen.GetXmlPfad() + struktur.Name + ".xml"))
                         System.IO.File.Move(einstellungen.GetXmlPfad() + struktur.Name + ".xml", einstellungen.GetXmlPfad() + txtStrukturName.Text + ".xml");
+                    else if (System.IO.File.Exists(einstellungen.GetXmlPfad() + txtStrukturName.Text + ".xml"))
+                        throw new System.IO.IOException(string.Format("Die Datei '{0}' existiert bereits.", einstellungen.GetXmlPfad() + txtStrukturName.Text + ".xml"));
                 }
                 catch (Exception ex) when (ex is System.IO.IOException || ex is ArgumentException || ex is NotSupportedException)
                 {
