@@ -466,12 +466,14 @@ namespace GarnoLin
             // refused and the dialog stays open.
             if (!struktur.Name.Equals(txtStrukturName.Text))
             {
+                var alteDatei = einstellungen.GetXmlPfad() + struktur.Name + ".xml";
+                var neueDatei = einstellungen.GetXmlPfad() + txtStrukturName.Text + ".xml";
                 try
                 {
-                    if (System.IO.File.Exists(einstellungen.GetXmlPfad() + struktur.Name + ".xml"))
-                        System.IO.File.Move(einstellungen.GetXmlPfad() + struktur.Name + ".xml", einstellungen.GetXmlPfad() + txtStrukturName.Text + ".xml");
-                    else if (System.IO.File.Exists(einstellungen.GetXmlPfad() + txtStrukturName.Text + ".xml"))
-                        throw new System.IO.IOException(string.Format("Die Datei '{0}' existiert bereits.", einstellungen.GetXmlPfad() + txtStrukturName.Text + ".xml"));
+                    if (System.IO.File.Exists(alteDatei))
+                        System.IO.File.Move(alteDatei, neueDatei);
+                    else if (System.IO.File.Exists(neueDatei))
+                        throw new System.IO.IOException(string.Format("Die Datei '{0}' existiert bereits.", neueDatei));
                 }
                 catch (Exception ex) when (ex is System.IO.IOException || ex is ArgumentException || ex is NotSupportedException)
                 {
